@@ -554,7 +554,7 @@ namespace DALRETIX.InvoiceMgr.Main
                 {
                     // This first read only probes the file with the current
                     // Common.CompressFileHeader. If it succeeds, the file is left unchanged.
-                    Compress.DecompressStringFromFile(string.Format(@"{0}loginconfig.dat", Common.DocumentFullPath), Encoding.UTF8);
+                    Compress.DecompressStringFromFile(string.Format(@"{0}Loginconfig.dat", Common.DocumentFullPath), Encoding.UTF8);
                 }
                 catch (FieldAccessException)
                 {
@@ -563,9 +563,9 @@ namespace DALRETIX.InvoiceMgr.Main
                     // text, and the result is written back. Any other exception propagates and
                     // rolls back the transaction.
                     Common.CompressFileHeader = "";
-                    string passWord = Compress.DecompressStringFromFile(string.Format(@"{0}loginconfig.dat", Common.DocumentFullPath), Encoding.UTF8);
+                    string passWord = Compress.DecompressStringFromFile(string.Format(@"{0}Loginconfig.dat", Common.DocumentFullPath), Encoding.UTF8);
                     passWord = string.Concat("dalretix", passWord);
-                    Compress.CompressStringToFile(string.Format(@"{0}loginconfig.dat", Common.DocumentFullPath), passWord, Encoding.UTF8);
+                    Compress.CompressStringToFile(string.Format(@"{0}Loginconfig.dat", Common.DocumentFullPath), passWord, Encoding.UTF8);
                     // Restores the shared header so that later reads of the file use the one just
                     // written.
                     Common.CompressFileHeader = "dalretix";

@@ -10,6 +10,12 @@ namespace DALRETIX.InvoiceMgr.Model
         Declaration,
 
         Excel,       //Excel模式
+
+        ZipFile,     //压缩文件
+
+        NormalExport = General,
+
+        ExportToBillsMgr = Declaration, UsedServices = Declaration, //导出到申报信息
     }
 
     //客户模式
@@ -58,6 +64,16 @@ namespace DALRETIX.InvoiceMgr.Model
         TransportConsignor, //发货人
 
         TransportTaxOffice, //主管税务
+
+        Bank = BankInfo,
+        BrandModel = UsedcarBrandType, BrandModelInfo = UsedcarBrandType,
+        CarType = UsedcarCarType, CarTypeInfo = UsedcarCarType,
+        Management = UsedcarManagement, ManagementInfo = UsedcarManagement,
+        PortInfo = OutfallStation, 地区信息 = OutfallStation,
+        TradeModeInfo = OutfallTrade, 贸易方式 = OutfallTrade,
+        TransitModeInfo = OutfallTransit, 运输工具 = OutfallTransit,
+        PaymentInfo = OutfallPayment, 收汇方式 = OutfallPayment,
+        MoneyTypeInfo = OutfallMoneyType, 币种信息 = OutfallMoneyType,
     }
 
     //付款方式
@@ -76,6 +92,8 @@ namespace DALRETIX.InvoiceMgr.Model
         WriteDump = 20, //作废
         CornerCutDump = 30, //废票
         IllegalWrite = 90, //非法传票
+        Valid = Normal, Effective = Normal,
+        Dump = WriteDump,
     }
 
     /// <summary>
@@ -87,7 +105,12 @@ namespace DALRETIX.InvoiceMgr.Model
         UsedCarInvoice=2,       //二手车发票
         OutfallInvoice = 3,     //废品回收发票
         TransportInvoice=4,     //运输发票
-        Ticket = 5           //票据发票
+        Ticket = 5,          //票据发票
+        Universal = UniversalInvoice, General = UniversalInvoice, Normal = UniversalInvoice, 普通发票 = UniversalInvoice,
+        Usedcar = UsedCarInvoice, Vehicle = UsedCarInvoice, 二手车发票 = UsedCarInvoice,
+        Outfall = OutfallInvoice, 增值税发票 = OutfallInvoice,
+        Transport = TransportInvoice, Invoice = TransportInvoice, 货物运输发票 = TransportInvoice,
+        Passenger = Ticket, PassengerInvoice = Ticket, 通用机打客票 = Ticket,
     }
 
     /// <summary>
@@ -108,6 +131,13 @@ namespace DALRETIX.InvoiceMgr.Model
         ToRed,
 
         OtherInvoiceToRed,
+
+        //各发票页面对同一操作的名称
+        New = Create, Add = Create, Drawer = Create, Open = Create, Bill = Create,
+        Select = Detail, RePrint = Detail, Print = Detail, Query = Detail, Redo = Detail,
+        DumpInvoice = Dump, InvoiceDump = Dump, InvalidInvoice = Dump, Verify = Dump, QueryLog = Dump, RedDelete = Dump,
+        Red = ToRed, InvoiceToRed = ToRed, RedInvoiceAtSystem = ToRed, RedInvoice = ToRed, ImportMachine = ToRed, BillStamp = ToRed, Original = ToRed, Negative = ToRed,
+        InvoiceRedOper = OtherInvoiceToRed, RedInvoiceAtHand = OtherInvoiceToRed, ChangeInvoice = OtherInvoiceToRed, OpenRed = OtherInvoiceToRed, BlankBill = OtherInvoiceToRed, RedNew = OtherInvoiceToRed, AddRed = OtherInvoiceToRed,
     }
 
     /// <summary>
@@ -120,6 +150,8 @@ namespace DALRETIX.InvoiceMgr.Model
         Inventory,
 
         OffsetList,
+
+        ElecAccountInventoryList = Inventory, SaleOffinvoiceList = OffsetList,
     }
 
     /// <summary>

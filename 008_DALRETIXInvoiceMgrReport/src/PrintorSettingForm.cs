@@ -72,9 +72,13 @@ namespace DALRETIX.InvoiceMgr.Report
         private void PrintorSettingForm_Load(object sender, EventArgs e)
         {
 			var ini = new IniFileOper(IniFileName);
+			double offsetX, offsetY;
 
-	        txtRight.Text = Ime.DoubleFormat(Convert.ToDouble(ini.IniReadValue(TypeCode, "OffsetX")));
-	        txtBottom.Text = Ime.DoubleFormat(Convert.ToDouble(ini.IniReadValue(TypeCode, "OffsetY")));
+	        // A type whose settings were never saved reads empty values, which show as 0.
+	        double.TryParse(ini.IniReadValue(TypeCode, "OffsetX"), out offsetX);
+	        double.TryParse(ini.IniReadValue(TypeCode, "OffsetY"), out offsetY);
+	        txtRight.Text = Ime.DoubleFormat(offsetX);
+	        txtBottom.Text = Ime.DoubleFormat(offsetY);
 
 	        // Any value other than exactly "grpoLandscape", including an empty one, selects
 	        // portrait, so one radio button is always checked.

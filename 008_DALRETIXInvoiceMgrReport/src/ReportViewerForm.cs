@@ -90,6 +90,29 @@ namespace DALRETIX.InvoiceMgr.Report
 
         #endregion
 
+        #region 窗体事件
+
+        /// <summary>
+        /// 窗体Load事件，应用该类别保存的打印设置并开始预览
+        /// </summary>
+        private void ReportViewerForm_Load(object sender, EventArgs e)
+        {
+            IniFileOper iniFileOper = new IniFileOper(String.Format("{0}Printor.ini", Common.DocumentFullPath));
+            double offsetX, offsetY;
+            // 未保存过设置的类别，偏移量为0、纵向打印
+            Double.TryParse(iniFileOper.IniReadValue(this.TypeCode, "OffsetX"), out offsetX);
+            Double.TryParse(iniFileOper.IniReadValue(this.TypeCode, "OffsetY"), out offsetY);
+            this.axPrintViewer.Report.Printer.PrintOffsetX = offsetX;
+            this.axPrintViewer.Report.Printer.PrintOffsetY = offsetY;
+            this.axPrintViewer.Report.Printer.PaperOrientation = "grpoLandscape".Equals(iniFileOper.IniReadValue(this.TypeCode, "Orientation"))
+                ? GRPaperOrientation.grpoLandscape : GRPaperOrientation.grpoPortrait;
+
+            this.axPrintViewer.Report.PrintEnd += this.Report_PrintEnd;
+            this.axPrintViewer.Start();
+        }
+
+        #endregion
+
         #region 按钮事件
 
         /// <summary>

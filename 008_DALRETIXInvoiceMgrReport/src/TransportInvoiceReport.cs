@@ -83,6 +83,11 @@ namespace DALRETIX.InvoiceMgr.Report
             // 印签
             this.Report.ParameterByName("paramTrafficSign").AsString = this.TransportInvoiceInfo.TrafficName;
 
+            // 明细子报表读取记录事件
+            this.rptFreightList = this.Report.ControlByName("chdFreightList").AsSubReport.Report;
+            this.rptFreightList.FetchRecord += this.freightReport_FetchRecord;
+            this.rptOtherList = this.Report.ControlByName("chdOtherList").AsSubReport.Report;
+            this.rptOtherList.FetchRecord += this.otherProjecttReport_FetchRecord;
         }
 
         /// <summary>

@@ -14,7 +14,6 @@ using DALRETIX.InvoiceMgr.Util;
 using DALRETIX.InvoiceMgr.Model;
 using DALRETIX.InvoiceMgr.Model.EventHandlers;
 using DALRETIX.InvoiceMgr.Logic;
-using DALRETIX.InvoiceMgr.Main.SecurityService;
 
 namespace DALRETIX.InvoiceMgr.Main.BaseInfo
 {

@@ -17,6 +17,7 @@ using System.Xml;
 using DALRETIX.InvoiceMgr.Util;
 using DALRETIX.InvoiceMgr.Model;
 using DALRETIX.InvoiceMgr.Logic;
+using Message = DALRETIX.InvoiceMgr.Model.Message;
 
 
 namespace DALRETIX.InvoiceMgr.Main.DataMgr

@@ -9,14 +9,14 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
         /// </summary>
         private System.ComponentModel.IContainer components = null;
         private DevComponents.DotNetBar.PanelEx pnlBottomToolbar;
-        private Controls.Button btnCancel;
+        private DALRETIX.InvoiceMgr.Controls.Button btnCancel;
         private AxgrproLib.AxGRDisplayViewer axReportViewer;
         private System.Windows.Forms.Panel pnlSearch;
         private DevComponents.DotNetBar.LabelX lblInvoiceTime;
         private System.Windows.Forms.DateTimePicker dtpBeginTime;
         private DevComponents.DotNetBar.Controls.ComboBoxEx cmbInvoiceType;
         private DevComponents.DotNetBar.LabelX lblInvoiceType;
-        private Controls.Button btnSearch;
+        private DALRETIX.InvoiceMgr.Controls.Button btnSearch;
         private DevComponents.DotNetBar.LabelX lblMoneyOfMonthTitle;
         private DevComponents.DotNetBar.Controls.DataGridViewX dgvMonthInvoiceMoney;
         private System.Windows.Forms.DataGridViewTextBoxColumn colMonth;
@@ -49,10 +49,10 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             this.pnlBottomToolbar = new DevComponents.DotNetBar.PanelEx();
-            this.btnCancel = new Controls.Button();
+            this.btnCancel = new DALRETIX.InvoiceMgr.Controls.Button();
             this.axReportViewer = new AxgrproLib.AxGRDisplayViewer();
             this.pnlSearch = new System.Windows.Forms.Panel();
-            this.btnSearch = new Controls.Button();
+            this.btnSearch = new DALRETIX.InvoiceMgr.Controls.Button();
             this.cmbInvoiceType = new DevComponents.DotNetBar.Controls.ComboBoxEx();
             this.lblInvoiceType = new DevComponents.DotNetBar.LabelX();
             this.dtpBeginTime = new System.Windows.Forms.DateTimePicker();

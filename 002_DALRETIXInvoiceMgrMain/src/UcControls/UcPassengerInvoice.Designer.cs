@@ -317,8 +317,8 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
 
         private DevComponents.DotNetBar.Controls.TextBoxX txtDepartureStation;
         private DevComponents.DotNetBar.Controls.TextBoxX txtDestinationStation;
-        private Controls.TextBox txtGuidePrice;
-        private Controls.TextBox txtPrice;
+        private DALRETIX.InvoiceMgr.Controls.TextBox txtGuidePrice;
+        private DALRETIX.InvoiceMgr.Controls.TextBox txtPrice;
         private DevComponents.DotNetBar.Controls.TextBoxX txtTicketType;
         private DevComponents.DotNetBar.Controls.TextBoxX txtCarNo;
         private DevComponents.DotNetBar.Controls.TextBoxX txtWicket;

@@ -951,7 +951,7 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
                 // Bank name and account are stored as one name|number string that BindInvoiceInfo
                 // splits on '|'.
                 universalInvoiceInfo.BankName = string.Format("{0}|{1}", txtBankName.Text.Trim(), txtBankNo.Text.Trim());
-                universalInvoiceInfo.InvoiceMode = InvoiceMode.Machine;
+                universalInvoiceInfo.InvoiceMode = InvoiceMode.Universal;
                 universalInvoiceInfo.Remark = txtRemark.Text.Trim();
                 universalInvoiceInfo.CustomerName = txtCustomerName.Text.Trim();
                 universalInvoiceInfo.CustomerCode = txtCustomerCode.Text.Trim();

@@ -245,7 +245,7 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
             usedcarInvoice.IndustryName = usedcarInvoice.BankName = "";
 
             usedcarInvoice.Drawer = txtDrawer.Text.Trim();
-            usedcarInvoice.InvoiceMode = InvoiceMode.Machine;
+            usedcarInvoice.InvoiceMode = InvoiceMode.Usedcar;
             usedcarInvoice.MachinePrintCode = txtMachintPrintCode.Text.Trim();
             usedcarInvoice.MachinePrintNo = txtMachinePrintNo.Text.Trim();
             usedcarInvoice.MachineNo = txtMachineNo.Text.Trim();

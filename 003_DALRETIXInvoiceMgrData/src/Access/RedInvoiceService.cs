@@ -59,7 +59,7 @@ namespace DALRETIX.InvoiceMgr.Data.Access
                     new OleDbParameter("?",blueCatagoryCode),
                     new OleDbParameter("?",blueInvoiceNo),
                     new OleDbParameter("?",taxpayerId),
-                    new OleDbParameter("?",InvoiceState.YiKaiChu)
+                    new OleDbParameter("?",(int)InvoiceStateMode.Normal)
                 };
 
                 object result = DbHelper.ExecuteScale(cmdText, prams);

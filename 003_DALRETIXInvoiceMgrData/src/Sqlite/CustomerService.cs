@@ -173,6 +173,18 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
             }
         }
 
+        public IList<Customer> SelectAllCustomer()
+        {
+            try
+            {
+                return GetCustomerListFromDataTable(DbHelper.ExecuteDataTable("select * from [Customers]", null));
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
         #endregion
 
         #region private method

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
-using System.Reflection;
-using System.Runtime.InteropServices;
 using DALRETIX.InvoiceMgr.Util;
 
 namespace DALRETIX.InvoiceMgr.Data.Sqlite
@@ -266,30 +264,18 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
             {
                 CloseConnection();
 
-                string sourceFile = string.Format("{0}Invoice.db", Common.DocumentFullPath);
-                string destFile = string.Format("{0}Invoice.db", Common.TmpFullPath);
+                string sourceFile = string.Format("{0}GInvoice.db", Common.DocumentFullPath);
 
                 FileStream fs = new FileStream(sourceFile, FileMode.Open, FileAccess.Read);
                 long sourceLen = fs.Length;
                 fs.Close();
-                object JRO = Activator.CreateInstance(Type.GetTypeFromProgID("JRO.JetEngine"));
-                object[] objArray ={
-                                        ConnectionString, 
-                                        string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};{1}", destFile,"Jet OLEDB:Engine Type=5;Jet OLEDB:Database Password=YOUR_DB_PASSWORD;")
-                                   };
-                JRO.GetType().InvokeMember("CompactDatabase", BindingFlags.InvokeMethod, null, JRO, objArray);
+                ExecuteNonQuery("VACUUM");
 
-                fs = new FileStream(destFile, FileMode.Open, FileAccess.Read);
+                fs = new FileStream(sourceFile, FileMode.Open, FileAccess.Read);
                 long dbLen = fs.Length;
                 fs.Close();
 
                 float result = (sourceLen - dbLen) / 1024 / 1024;
-
-                File.Delete(sourceFile);
-                File.Move(destFile, sourceFile);
-
-                Marshal.ReleaseComObject(JRO);
-                JRO = null;
 
                return result;
             }

@@ -196,6 +196,22 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
             }
         }
 
+        public IList<InvoiceBook> SelectAllInvoiceBook()
+        {
+            try
+            {
+                string sql = @"select [BookId],[BookName],[CatagoryCode],[StartNo],[EndNo],[NextNo],[IsDefault],
+                                [IsFinished],[CollarVotesTime],b.[State],[TypeId],[TypeName],[TypeCode],
+                                [InSystemCode],[MaxItem],[IsExportService],[Remark],[TaxpayerId] from [InvoiceType] i 
+                                left join [InvoiceBook] b on i.[TypeId] = b.[InvoiceTypeId]";
+                return GetInvoiceListFromDataTable(DbHelper.ExecuteDataTable(sql, null));
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
         private InvoiceBook GetInvoiceBookFromDataReader(SQLiteDataReader reader)
         {
             try

@@ -434,6 +434,31 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
             }
         }
 
+        /// <summary>
+        /// 读取所有发票信息
+        /// </summary>
+        /// <returns>发票信息集合</returns>
+        public IList<Invoice> SelectAllInvoices()
+        {
+            try
+            {
+                string sqlText = @"select [InvoiceId],[InvoiceNo],[InvoiceWithNo],[MachinePrintCode],[MachinePrintNo],[MachineNo],
+                                [TaxControlCode],[IndustryName],[DrawTime],[Drawer],[TotalMoney],[BankName],i.[State] as IState,
+                                [IsRed],[IsExport],[IsUpload],i.[IsHandInvoice] as IIsHandInvoice,[InvoiceMode],i.[Remark] as IRemark,
+                                i.[TaxpayerName] as ITaxpayerName,i.[TaxpayerNo] as ITaxpayerNo,i.[TaxpayerAddr] as ITaxpayerAddr,
+                                i.[TaxpayerTel] as ITaxpayerTel,i.[TaxpayerId] as ITaxpayerId,[BookId],[BookName],[InvoiceTypeId],[CatagoryCode],
+                                [StartNo],[EndNo],[NextNo],[IsDefault],[IsFinished],[CollarVotesTime],[TypeId],[TypeName],[TypeCode],
+                                [InSystemCode],[MaxItem],[IsExportService],t.[Remark] as TRemark 
+                                from ([Invoices] i inner join [InvoiceBook] b on b.[BookId] = i.[InvoiceBookId]) inner join 
+                                [InvoiceType] t on t.[TypeId] = b.[InvoiceTypeId]";
+                return GetInvoiceListFromDataTable(DbHelper.ExecuteDataTable(sqlText, null));
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
         #region 私有函数
         /// <summary>
         /// 从指定的DataReader中读取发票信息

@@ -221,6 +221,22 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
         }
 
         /// <summary>
+        /// 获取所有物品列表
+        /// </summary>
+        /// <returns>物品列表</returns>
+        public IList<Product> SelectAllProduct()
+        {
+            try
+            {
+                return GetProductListFromDataTable(DbHelper.ExecuteDataTable("select * from [Products]", null));
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
         /// 从SQLiteDataReader中得到物品信息实体类
         /// </summary>
         /// <param name="reader">SQLiteDataReader</param>

@@ -1,5 +1,5 @@
 using System;
-
+using System.Collections.Generic;
 using DALRETIX.InvoiceMgr.Model;
 
 namespace DALRETIX.InvoiceMgr.Data.Sqlite
@@ -84,6 +84,17 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
                 throw ex;
             }
         }
+        public IList<RedInvoice> SelectAllRedInvoice()
+        {
+            try
+            {
+                return GetRedInvoiceListFromDataTable(DbHelper.ExecuteDataTable("select * from [RedInvoices]", null));
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
         private RedInvoice GetRedInvoiceFormDataReader(System.Data.SQLite.SQLiteDataReader reader)
         {
             try
@@ -104,6 +115,26 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
             {
                 throw ex;
             }
+            finally
+            {
+                reader.Close();
+                DbHelper.CloseConnection();
+            }
+        }
+        private IList<RedInvoice> GetRedInvoiceListFromDataTable(System.Data.DataTable dt)
+        {
+            IList<RedInvoice> infoList = new List<RedInvoice>();
+            foreach (System.Data.DataRow row in dt.Rows)
+            {
+                RedInvoice redInvoiceInfo = new RedInvoice();
+                redInvoiceInfo.Id = row["Id"].ToString();
+                redInvoiceInfo.InvoiceId = row["InvoiceId"].ToString();
+                redInvoiceInfo.BlueInvoiceId = row["BlueInvoiceId"].ToString();
+                redInvoiceInfo.BlueCatagoryCode = row["BlueCatagoryCode"].ToString();
+                redInvoiceInfo.BlueInvoiceNo = row["BlueInvoiceNo"].ToString();
+                infoList.Add(redInvoiceInfo);
+            }
+            return infoList;
         }
     }
 }

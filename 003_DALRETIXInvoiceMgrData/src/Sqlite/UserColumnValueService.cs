@@ -49,6 +49,17 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
                 throw ex;
             }
         }
+        public Dictionary<string, UserColumnValue> SelectAllUserColumnValue()
+        {
+            try
+            {
+                return GetUserFieldValueListFromDataTable(DbHelper.ExecuteDataTable("select * from [UserColumnsValue]", null));
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
         private Dictionary<string, UserColumnValue> GetUserFieldValueListFromDataTable(DataTable dt)
         {
             try

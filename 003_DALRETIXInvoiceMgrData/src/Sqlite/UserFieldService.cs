@@ -146,6 +146,18 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
             }
         }
 
+        public IList<UserField> SelectAllUserField()
+        {
+            try
+            {
+                return GetUserFieldListFromDataTable(DbHelper.ExecuteDataTable("select * from [UserFields]", null));
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
         private UserField GetUserFieldFromDataReader(SQLiteDataReader reader)
         {
             try

@@ -52,6 +52,18 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
             }
         }
 
+        public IList<UserFieldValue> SelectAllUserFieldValue()
+        {
+            try
+            {
+                return GetUserFieldValueListFromDataTable(DbHelper.ExecuteDataTable("select * from [UserFieldsValue]", null));
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
         #endregion
 
         #region private method

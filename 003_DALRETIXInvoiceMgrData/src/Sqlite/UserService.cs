@@ -218,6 +218,25 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
         }
 
         /// <summary>
+        /// 查询所有用户账户集合
+        /// </summary>
+        /// <returns>用户账户信息集合</returns>
+        public IList<User> SelectAllUser()
+        {
+            try
+            {
+                string sqlStr = @"select [UserId],[LoginId],[LoginPwd],[UserName],[RoleId],[State],[Remark],t.[TaxpayerId] as TaxpayerId,[RegistryNo],
+                                [UploadState],[TaxpayerName],[Address],[TaxpayerTel],[JuridicalPerson],[Status],[Location] from 
+                                [Users] u inner join [Taxpayer] t on t.[TaxpayerId] = u.[TaxpayerId]";
+                return GetUserListFromDataTable(DbHelper.ExecuteDataTable(sqlStr, null));
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
         /// 将数据读取器中的记录组织为用户信息模型，并返回
         /// </summary>
         /// <param name="reader">数据读取器</param>

@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using DALRETIX.InvoiceMgr.Model;
 using DALRETIX.InvoiceMgr.Main.Properties;
 using DALRETIX.InvoiceMgr.Main.UserControls;
-using DALRETIX.InvoiceMgr.Main.UcControls.InvoiceControl;
 using DALRETIX.InvoiceMgr.Service;
 using DALRETIX.InvoiceMgr.Logic;
 using DALRETIX.InvoiceMgr.Util;

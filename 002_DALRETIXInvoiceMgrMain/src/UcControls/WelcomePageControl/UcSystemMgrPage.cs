@@ -14,7 +14,6 @@ using DALRETIX.InvoiceMgr.Util;
 using DALRETIX.InvoiceMgr.Model;
 using DALRETIX.InvoiceMgr.Model.EventHandlers;
 using DALRETIX.InvoiceMgr.Main.UserControls;
-using DALRETIX.InvoiceMgr.Main.SecurityService;
 using DALRETIX.InvoiceMgr.Main.SystemMgr;
 using DevComponents.DotNetBar;
 

@@ -13,7 +13,6 @@ using DALRETIX.InvoiceMgr.Util;
 using DALRETIX.InvoiceMgr.Model;
 using DALRETIX.InvoiceMgr.Model.EventHandlers;
 using DALRETIX.InvoiceMgr.Main.UserControls;
-using DALRETIX.InvoiceMgr.Main.SecurityService;
 using DevComponents.DotNetBar;
 
 namespace DALRETIX.InvoiceMgr.Main.UcControls.WelcomePageControl

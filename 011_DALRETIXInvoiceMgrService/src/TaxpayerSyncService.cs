@@ -1,3 +1,4 @@
+using System;
 using System.Configuration;
 using System.Net;
 using System.Text;
@@ -25,12 +26,13 @@ namespace DALRETIX.InvoiceMgr.Service
             this.taxpayerInfo = taxpayerInfo;
         }
 
-        private WebClient CreateClient()
+        /// <summary>
+        /// 纳税人中心上的地址
+        /// </summary>
+        /// <param name="relativeUrl">相对中心地址的路径</param>
+        private static Uri CentreUri(string relativeUrl)
         {
-            WebClient client = new WebClient();
-            client.BaseAddress = ConfigurationManager.AppSettings[CentreUrlKey];
-            client.Encoding = Encoding.UTF8;
-            return client;
+            return new Uri(new Uri(ConfigurationManager.AppSettings[CentreUrlKey]), relativeUrl);
         }
 
         /// <summary>
@@ -41,9 +43,9 @@ namespace DALRETIX.InvoiceMgr.Service
         {
             try
             {
-                using (WebClient client = CreateClient())
+                using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
                 {
-                    client.UploadString("taxpayer", Compress.SerialiazeObject(taxpayerInfo));
+                    client.UploadString(CentreUri("taxpayer"), Compress.SerialiazeObject(taxpayerInfo));
                 }
                 return true;
             }
@@ -62,9 +64,9 @@ namespace DALRETIX.InvoiceMgr.Service
         {
             try
             {
-                using (WebClient client = CreateClient())
+                using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
                 {
-                    string xml = client.DownloadString("message?id=" + messageId);
+                    string xml = client.DownloadString(CentreUri("message?id=" + messageId));
                     return string.IsNullOrEmpty(xml) ? null : Compress.DeserializeObject(xml, typeof(Message)) as Message;
                 }
             }

@@ -32,9 +32,10 @@ namespace SyncCentre
                 {
                     if (request.HttpMethod == "POST" && request.Url.AbsolutePath.EndsWith("/taxpayer"))
                     {
+                        string xml = new StreamReader(request.InputStream, Encoding.UTF8).ReadToEnd();
                         XmlDocument doc = new XmlDocument();
-                        doc.Load(request.InputStream);
-                        doc.Save(Path.Combine(args[1], doc.DocumentElement["TaxpayerId"].InnerText + ".xml"));
+                        doc.LoadXml(xml);
+                        File.WriteAllText(Path.Combine(args[1], doc.DocumentElement["TaxpayerId"].InnerText + ".xml"), xml);
                     }
                     else if (request.HttpMethod == "GET" && request.Url.AbsolutePath.EndsWith("/message"))
                     {

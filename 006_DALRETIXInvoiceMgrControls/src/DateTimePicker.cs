@@ -85,8 +85,9 @@ namespace DALRETIX.InvoiceMgr.Controls
             {
                 _value = value;
                 // SetDate can raise DateChanged, whose handler sets Value again with the same
-                // date, so the second SetDate changes nothing and the round ends there.
-                this.mcCalendar.SetDate(value);
+                // date. Mono's calendar raises it even for the date it already shows, so SetDate
+                // runs only for a new date and the round ends there.
+                if (this.mcCalendar.SelectionStart != value.Date) this.mcCalendar.SetDate(value);
                 switch (format)
                 {
                     case DateTimePickerFormat.Long:

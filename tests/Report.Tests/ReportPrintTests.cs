@@ -39,7 +39,10 @@ namespace Report.Tests
 
             Assert.Null(error);
             Assert.True(printed);
-            return File.ReadAllText(Directory.GetFiles(folder, reportName + "_*.txt").Single());
+            string printFile = Directory.GetFiles(folder, reportName + "_*.txt").Single();
+            string listing = File.ReadAllText(printFile);
+            File.Delete(printFile);
+            return listing;
         }
 
         private static InvoiceBook Book(string inSystemCode)
@@ -93,6 +96,16 @@ namespace Report.Tests
             Assert.Contains("paramTotalMoney: 300.50", listing);
             Assert.Contains("共有发票 3 份，其中正常票 2 份，作废票 1 份，红字发票 0 份。", listing);
             Assert.Contains("00000003 | 2024-03-03 00:00:00 | 50.00 | 作废", listing);
+        }
+
+        [Fact]
+        public void PrintSettingsOpenForTypeNeverSaved()
+        {
+            using (var form = new PrintorSettingForm(Common.GuidString))
+            {
+                form.Show();
+                Assert.Equal("0.00", form.Controls.Find("txtRight", true)[0].Text);
+            }
         }
     }
 }

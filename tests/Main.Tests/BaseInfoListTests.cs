@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DALRETIX.InvoiceMgr.Logic;
+using DALRETIX.InvoiceMgr.Main.BaseInfo;
+using DALRETIX.InvoiceMgr.Main.DialogBaseForm;
+using DALRETIX.InvoiceMgr.Model;
+using Xunit;
+
+namespace Main.Tests
+{
+    /// <summary>
+    /// 基础设置: customers, products and bank accounts kept through their list forms and detail dialogs.
+    /// </summary>
+    public class BaseInfoListTests : IClassFixture<FreshDatabase>
+    {
+        private readonly User user = Ui.NewUser();
+
+        private string TaxpayerId { get { return user.TaxpayerInfo.TaxpayerId; } }
+
+        /// <summary>
+        /// 新增 then 编辑 then 删除 the one row, answering the detail dialog and the message boxes; after each step the
+        /// stored names and the grid's first column must agree.
+        /// </summary>
+        private static void AddEditDelete(DialogListForm form, string gridName, Action<Form, string> fill, Func<IEnumerable<string>> stored)
+        {
+            form.Show();
+            DataGridView grid = Ui.Find<DataGridView>(form, gridName);
+            Ui.Answer(() => Ui.Click(form, "btnInsert"), f => { fill(f, "甲"); Ui.Click(f, "btnOk"); }, Ui.Ok);
+            Assert.Equal(new[] { "甲" }, stored());
+            Assert.Equal("甲", grid.Rows[0].Cells[0].Value);
+
+            grid.Rows[0].Selected = true;
+            Ui.Answer(() => Ui.Click(form, "btnEdit"), f => { fill(f, "乙"); Ui.Click(f, "btnOk"); }, Ui.Ok);
+            Assert.Equal(new[] { "乙" }, stored());
+            Assert.Equal("乙", grid.Rows[0].Cells[0].Value);
+
+            grid.Rows[0].Selected = true;
+            Ui.Answer(() => Ui.Click(form, "btnDelete"), Ui.Ok, Ui.Ok);
+            Assert.Empty(stored());
+            Assert.Equal(0, grid.RowCount);
+            form.Close();
+        }
+
+        [Fact]
+        public void CustomerListForm_AddsEditsAndDeletesACustomer()
+        {
+            AddEditDelete(new CustomerListForm(user), "dgvCustomerList",
+                (f, name) => Ui.Set(f, "txtCustomerName", name),
+                () => new CustomerManager().SelectCustomerList(TaxpayerId).Select(c => c.CustomerName));
+        }
+
+        [Fact]
+        public void ProductListForm_AddsEditsAndDeletesAProduct()
+        {
+            AddEditDelete(new ProductListForm(user), "dgvProductList",
+                (f, name) => { Ui.Set(f, "txtProductName", name); Ui.Set(f, "txtPrice", "12.50"); },
+                () => new ProductManager().SelectProductList(TaxpayerId).Select(p => p.ProductName));
+        }
+
+        [Fact]
+        public void BankListForm_AddsEditsAndDeletesABankAccount()
+        {
+            AddEditDelete(new BankListForm(user), "dgvBankList",
+                (f, name) => { Ui.Set(f, "txtBankName", name); Ui.Set(f, "txtBankCode", "6222000011112222"); },
+                () => new BasicDataManager().SelectBasicDataList(TaxpayerId, BasicDataMode.Bank).Select(b => b.Content));
+        }
+    }
+}

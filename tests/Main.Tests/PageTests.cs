@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DALRETIX.InvoiceMgr.Logic;
+using DALRETIX.InvoiceMgr.Main.UcControls;
+using DALRETIX.InvoiceMgr.Main.UcControls.Controls;
+using DALRETIX.InvoiceMgr.Model;
+using DALRETIX.InvoiceMgr.Util;
+using Xunit;
+using Message = DALRETIX.InvoiceMgr.Model.Message;
+
+namespace Main.Tests
+{
+    /// <summary>
+    /// The pages of 系统设置, 统计分析 and 发票开具, each shown in a window of its own.
+    /// </summary>
+    public class PageTests : IClassFixture<FreshDatabase>
+    {
+        private readonly User user = Ui.NewUser();
+
+        private string TaxpayerId { get { return user.TaxpayerInfo.TaxpayerId; } }
+
+        private static Form Host(Control page)
+        {
+            Form host = new Form { Width = 900, Height = 600 };
+            page.Dock = DockStyle.Fill;
+            host.Controls.Add(page);
+            host.Show();
+            return host;
+        }
+
+        private InvoiceBook NewBook(string typeCode, string inSystemCode)
+        {
+            InvoiceType type = new InvoiceType { TypeId = Common.GuidString, TypeName = "通用机打发票", TypeCode = typeCode, InSystemCode = inSystemCode, MaxItem = 5, TaxpayerId = TaxpayerId };
+            new InvoiceTypeManager().Insert(type);
+            InvoiceBook book = new InvoiceBook { BookId = Common.GuidString, BookName = "第一卷", InvoiceTypeInfo = type, CatagoryCode = "134001000001", StartNo = 1, EndNo = 100, NextNo = 1, IsDefault = true, CollarVotesTime = DateTime.Today };
+            new InvoiceBookManager().Insert(book);
+            return book;
+        }
+
+        /// <summary>
+        /// Answers the print preview by printing (the report stand-in writes the listing to Print/) and returns the listing.
+        /// </summary>
+        private static string Printed(string reportName, Action print)
+        {
+            string folder = Common.AppFullPath + "Print";
+            Directory.CreateDirectory(folder);
+            foreach (string file in Directory.GetFiles(folder, reportName + "_*.txt"))
+                File.Delete(file);
+            Ui.Answer(print, f => Ui.Click(f, "btnPrint"));
+            return File.ReadAllText(Directory.GetFiles(folder, reportName + "_*.txt").Single());
+        }
+
+        [Fact]
+        public void DownloadedNotice_IsStoredOnceThenListedFoundByTextAndDeleted()
+        {
+            Message message = new Message { MessageId = 7, Title = "系统升级通知", Caption = "升级", Content = "本系统将于下周一升级", Url = "", Remark = "",
+                PublishDate = DateTime.Today, Dendline = DateTime.Today.AddDays(30), DownloadDate = DateTime.Now, TaxpayerId = TaxpayerId };
+            new UcMessageControl(message).Dispose();
+            new UcMessageControl(message).Dispose();
+            MessageManager messageManager = new MessageManager();
+            Assert.Equal(1, messageManager.SelectMessageCount(TaxpayerId));
+            Assert.Equal(7, messageManager.SelectLastMessageId(TaxpayerId));
+
+            UcMessageList page = new UcMessageList(user);
+            Form host = Host(page);
+            DataGridView grid = Ui.Find<DataGridView>(page, "dgvMessageList");
+            Assert.Equal(1, grid.RowCount);
+            Ui.Set(page, "txtContent", "税务");
+            Ui.Click(page, "btnSearch");
+            Assert.Equal(0, grid.RowCount);
+            Ui.Set(page, "txtContent", "下周一");
+            Ui.Click(page, "btnSearch");
+            Assert.Equal("系统升级通知", grid.Rows[0].Cells["colTitle"].Value);
+
+            grid.Rows[0].Selected = true;
+            Ui.Answer(() => Ui.Click(page, "btnDelete"), Ui.Ok, Ui.Ok);
+            Assert.Equal(0, grid.RowCount);
+            Assert.Equal(0, messageManager.SelectMessageCount(TaxpayerId));
+            host.Close();
+        }
+
+        [Fact]
+        public void InvoiceInventory_PrintsTheInvoicesOfTheDateRange()
+        {
+            InvoiceBook book = NewBook("21330", "001");
+            InvoiceManager invoiceManager = new InvoiceManager();
+            foreach (DateTime drawTime in new[] { new DateTime(2024, 2, 29, 18, 0, 0), new DateTime(2024, 3, 1, 9, 0, 0), new DateTime(2024, 3, 31, 20, 0, 0), new DateTime(2024, 4, 1, 8, 0, 0) })
+            {
+                invoiceManager.Insert(new Invoice { InvoiceId = Common.GuidString, InvoiceBookInfo = book, InvoiceNo = Common.CreateInvoiceNo(drawTime.Day * 100 + drawTime.Month),
+                    InvoiceWithNo = "", MachinePrintCode = "", MachinePrintNo = "", MachineNo = "", TaxControlCode = "", IndustryName = "", DrawTime = drawTime, Drawer = "张三",
+                    TotalMoney = 100, BankName = "", InvoiceState = InvoiceStateMode.Normal, InvoiceMode = InvoiceMode.Universal, Remark = "",
+                    TaxpayerName = "某某商店", TaxpayerNo = "340100123456789", TaxpayerAddr = "", TaxpayerTel = "", TaxpayerId = TaxpayerId });
+            }
+
+            UcInvoiceInventory page = new UcInvoiceInventory(user, InvoiceListMode.ElecAccountInventoryList);
+            Form host = Host(page);
+            Ui.Find<DateTimePicker>(page, "dtpStartTime").Value = new DateTime(2024, 3, 1);
+            Ui.Find<DateTimePicker>(page, "dtpEndTime").Value = new DateTime(2024, 3, 31);
+            Ui.Click(page, "btnSearch");
+            string listing = Printed("Inventory", () => Ui.Click(page, "btnPrint"));
+            host.Close();
+
+            Assert.Contains("00000103", listing);
+            Assert.Contains("00003103", listing);
+            Assert.DoesNotContain("00002902", listing);
+            Assert.DoesNotContain("00000104", listing);
+            Assert.Contains("paramStartDate: 2024-03-01 00:00:00", listing);
+        }
+
+        [Fact]
+        public void UniversalInvoice_SavedWithACustomField_KeepsItsNameAndValue()
+        {
+            InvoiceBook book = NewBook("21340", "001");
+            new UserFieldManager().Insert(new UserField(Common.GuidString, "车牌号", "21340", UserFieldMode.UserField, true, 0, TaxpayerId));
+            UcUniversalInvoice page = new UcUniversalInvoice(user, book, InvoiceOper.Drawer);
+            Form host = Host(page);
+            UcFieldControl field = Ui.Find<Panel>(page, "pnlUserFieldsArea").Controls.OfType<UcFieldControl>().Single();
+            Ui.Set(field, "txtFieldValue", "皖A12345");
+            Ui.Set(page, "txtCustomerName", "王五");
+            Ui.Set(page, "txtCustomerCode", "340104198001010011");
+            Ui.Set(page, "txtCustomerAddress", "合肥");
+            Ui.Find<ComboBox>(page, "cmbPayment").SelectedIndex = 0;
+            DataGridView products = Ui.Find<DataGridView>(page, "dgvProductList");
+            products.Rows[0].Cells["colProductName"].Value = "小麦";
+            products.Rows[0].Cells["colMoney"].Value = "200.00";
+            // A change of the discount box recalculates the total from the rows.
+            Ui.Set(page, "txtDiscount", "0");
+            Printed("001", () => Ui.Click(page, "btnPrintView"));
+            host.Close();
+
+            UserFieldValue saved = new UserFieldValueManager().SelectUserFieldValueList(page.InvoiceInfo).Single();
+            Assert.Equal("车牌号", saved.FieldText);
+            Assert.Equal("皖A12345", saved.FieldValue);
+        }
+    }
+}

@@ -67,11 +67,13 @@ CREATE TABLE [Messages]([Id] TEXT, [MessageId] INTEGER, [Title] TEXT, [Caption] 
     [Dendline] DATETIME, [DownloadDate] DATETIME DEFAULT (datetime('now', 'localtime')), [Remark] TEXT, [TaxpayerId] TEXT);
 
 -- 基础数据名称：[TypeId] 为 BasicDataMode 的值
-INSERT INTO [BasicDataName]([TypeId], [TypeName]) VALUES (1, '开户银行'), (2, '机动车厂标牌型'), (3, '机动车类型'), (4, '机动车经营'),
-    (5, '废品回收站台名称'), (6, '交易方式'), (7, '废品回收结算方式'), (8, '废品回收支付方式'), (9, '结算方式'), (10, '收货人'),
+INSERT INTO [BasicDataName]([TypeId], [TypeName]) VALUES (1, '开户银行'), (2, '厂牌型号'), (3, '车辆类型'), (4, '车管所信息'),
+    (5, '地区信息'), (6, '贸易方式'), (7, '运输工具'), (8, '收汇方式'), (9, '币种信息'), (10, '收货人'),
     (11, '承运人及运输工具'), (12, '发货人'), (13, '主管税务');
 
 -- 行业及其适用的发票类型
 INSERT INTO [Industries]([IndustryId], [IndustryName], [IndustryCode], [MaxMoney], [LimitedPages], [Discount], [Rat], [TaxpayerId], [State])
-    VALUES ('005', '农产品收购业', '005', 10000, 0, 0, 0.13, '', 1);
-INSERT INTO [InvoiceType_Industry]([IndustryId], [InvoiceTypeCode]) VALUES ('005', '21340');
+    VALUES ('001', '部分现代服务业', '001', 10000, 0, 0, 0, '', 1), ('002', '货物运输业', '002', 10000, 0, 0, 0, '', 1),
+    ('005', '农产品收购业', '005', 10000, 0, 0, 0.13, '', 1);
+INSERT INTO [InvoiceType_Industry]([IndustryId], [InvoiceTypeCode]) VALUES ('005', '21340'), ('001', '21330'),
+    ('001', '21350'), ('001', '21360'), ('001', '21370'), ('001', '21380'), ('002', '21410');

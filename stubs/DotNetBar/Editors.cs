@@ -12,21 +12,21 @@ namespace DevComponents.DotNetBar.Controls
     /// </summary>
     public class InputButton
     {
-        private readonly System.Windows.Forms.Button button;
+        private readonly BoxButton button;
         private bool visible;
 
         internal InputButton(Control box, string text, EventHandler click)
         {
             if (box == null) return;
-            button = new System.Windows.Forms.Button { Dock = DockStyle.Right, Width = 22, Text = text, Visible = false, TabStop = false, Cursor = Cursors.Default, BackColor = SystemColors.Control };
+            button = new BoxButton { Dock = DockStyle.Right, Width = 22, Caption = text, Visible = false, TabStop = false, Cursor = Cursors.Default, BackColor = SystemColors.Control };
             button.Click += click;
             box.Controls.Add(button);
         }
 
         public string Text
         {
-            get { return button.Text; }
-            set { button.Text = value; }
+            get { return button.Caption; }
+            set { button.Caption = value; button.Invalidate(); }
         }
 
         public bool Visible
@@ -36,6 +36,18 @@ namespace DevComponents.DotNetBar.Controls
             {
                 visible = value;
                 if (button != null) button.Visible = value;
+            }
+        }
+
+        /// <summary>Draws its caption itself: Mono draws none on a button as low as a text box.</summary>
+        private class BoxButton : System.Windows.Forms.Button
+        {
+            public string Caption;
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                base.OnPaint(e);
+                TextRenderer.DrawText(e.Graphics, Caption, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             }
         }
     }

@@ -159,7 +159,7 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
             // 
             this.colIsDefault.DataPropertyName = "IsDefault";
             this.colIsDefault.FillWeight = 80F;
-            this.colIsDefault.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.colIsDefault.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.colIsDefault.HeaderText = "默认开票本";
             this.colIsDefault.Name = "colIsDefault";
             this.colIsDefault.ReadOnly = true;

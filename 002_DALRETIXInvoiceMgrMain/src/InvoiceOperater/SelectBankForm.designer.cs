@@ -123,7 +123,7 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceOperater
             this.dgvBankList.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvBankList_CellClick);
             this.colSelected.FalseValue = "false";
             this.colSelected.FillWeight = 28F;
-            this.colSelected.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.colSelected.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.colSelected.HeaderText = "";
             this.colSelected.Name = "colSelected";
             this.colSelected.ReadOnly = true;

@@ -119,7 +119,7 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceOperater
             // 
             this.colSelected.FalseValue = "false";
             this.colSelected.FillWeight = 15F;
-            this.colSelected.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.colSelected.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.colSelected.HeaderText = "";
             this.colSelected.Name = "colSelected";
             this.colSelected.ReadOnly = true;

@@ -125,7 +125,7 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceOperater
             // 
             this.colSelected.FalseValue = "false";
             this.colSelected.FillWeight = 28F;
-            this.colSelected.FlatStyle = FlatStyle.Popup;
+            this.colSelected.FlatStyle = FlatStyle.Flat;
             this.colSelected.HeaderText = "";
             this.colSelected.Name = "colSelected";
             this.colSelected.ReadOnly = true;

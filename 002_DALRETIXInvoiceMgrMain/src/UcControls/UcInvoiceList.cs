@@ -917,7 +917,7 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
             // colSelect
             // 
             this.colSelect.FillWeight = 18F;
-            this.colSelect.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.colSelect.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.colSelect.HeaderText = "";
             this.colSelect.Name = "colSelect";
             this.colSelect.ReadOnly = true;

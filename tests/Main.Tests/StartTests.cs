@@ -1,0 +1,49 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DALRETIX.InvoiceMgr.Data.Sqlite;
+using DALRETIX.InvoiceMgr.Logic;
+using DALRETIX.InvoiceMgr.Main;
+using DALRETIX.InvoiceMgr.Util;
+using Xunit;
+
+namespace Main.Tests
+{
+    /// <summary>
+    /// The program's start on an empty data folder, a taxpayer registered from the login window, and logging in.
+    /// </summary>
+    public class StartTests
+    {
+        [Fact]
+        public void FirstStart_RegisterTaxpayer_ThenOnlyTheRightPasswordOpensTheMainWindow()
+        {
+            DbHelper.CloseConnection();
+            File.Delete(Common.DocumentFullPath + "GInvoice.db");
+            File.Delete(Common.DocumentFullPath + "Loginconfig.dat");
+            typeof(LoginForm).Assembly.GetType("DALRETIX.InvoiceMgr.Main.Program").GetMethod("InitData").Invoke(null, null);
+            Assert.Empty(new TaxpayerManager().SelectAllTaxpayer());
+
+            LoginForm login = new LoginForm();
+            login.Show();
+            Ui.Answer(() => Ui.Find<Button>(login, "btnNewTaxpayer").PerformClick(), f =>
+            {
+                Ui.Set(f, "txtTaxpayerName", "某某商店");
+                Ui.Set(f, "txtRegisterNo", "340100123456789");
+                Ui.Find<ComboBox>(f, "cmbLocation").SelectedIndex = 8;
+                Ui.Click(f, "btnOk");
+            }, Ui.Ok);
+            Assert.NotNull(new TaxpayerManager().SelectTaxpayerByRegistryNo("340100123456789"));
+
+            Button btnLogin = Ui.Find<Button>(login, "btnLogin");
+            Ui.Set(login, "cmbLoginId", "管理员");
+            Ui.Answer(btnLogin.PerformClick, Ui.Ok);           //密码为空
+            Ui.Set(login, "txtLoginPwd", "321");
+            Ui.Answer(btnLogin.PerformClick, Ui.Ok);           //密码不正确
+            Assert.False(Application.OpenForms.OfType<MainForm>().Any());
+
+            Ui.Set(login, "txtLoginPwd", "123");
+            btnLogin.PerformClick();
+            Application.OpenForms.OfType<MainForm>().Single().Dispose();
+        }
+    }
+}

@@ -142,10 +142,10 @@ namespace DevComponents.DotNetBar
     /// <summary>The items of a panel or an item, found by index or by name.</summary>
     public class ItemList : Collection<BaseItem>
     {
-        private readonly Control owner;
+        private readonly FlowLayoutPanel owner;
         private int spacing;
 
-        internal ItemList(Control owner)
+        internal ItemList(FlowLayoutPanel owner)
         {
             this.owner = owner;
         }
@@ -171,20 +171,26 @@ namespace DevComponents.DotNetBar
             {
                 Add(item);
                 if (owner == null) continue;
-                item.View.Margin = new Padding(0, 0, spacing, spacing);
+                Place(item);
                 owner.Controls.Add(item.View);
             }
         }
 
-        /// <summary>Space after each shown item, to its right and below it.</summary>
+        /// <summary>Space between neighbouring shown items, along the direction they flow in.</summary>
         internal int Spacing
         {
             get { return spacing; }
             set
             {
                 spacing = value;
-                foreach (BaseItem item in this) item.View.Margin = new Padding(0, 0, spacing, spacing);
+                if (owner != null) foreach (BaseItem item in this) Place(item);
             }
+        }
+
+        private void Place(BaseItem item)
+        {
+            int gap = IndexOf(item) == 0 ? 0 : spacing;
+            item.View.Margin = owner.FlowDirection == FlowDirection.TopDown ? new Padding(0, gap, 0, 0) : new Padding(gap, 0, 0, 0);
         }
     }
 
@@ -222,6 +228,7 @@ namespace DevComponents.DotNetBar
             {
                 layoutOrientation = value;
                 FlowDirection = value == eOrientation.Vertical ? FlowDirection.TopDown : FlowDirection.LeftToRight;
+                Items.Spacing = Items.Spacing;
             }
         }
 

@@ -97,12 +97,16 @@ namespace DALRETIX.InvoiceMgr.Util
         }
 
         /// <summary>
-        /// XML 文本反序列化为对象
+        /// XML 文本反序列化为对象（空文本为 null：备份中没有条目的节点是空的）
         /// </summary>
         /// <param name="xml">XML 文本</param>
         /// <param name="type">对象类型</param>
         public static object DeserializeObject(string xml, Type type)
         {
+            if (string.IsNullOrEmpty(xml))
+            {
+                return null;
+            }
             using (var reader = new StringReader(xml))
             {
                 return new XmlSerializer(type).Deserialize(reader);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DALRETIX.InvoiceMgr.Logic;
 using DALRETIX.InvoiceMgr.Main.UcControls;
@@ -13,7 +14,7 @@ using Message = DALRETIX.InvoiceMgr.Model.Message;
 namespace Main.Tests
 {
     /// <summary>
-    /// The pages of 系统设置, 统计分析 and 发票开具, each shown in a window of its own.
+    /// The pages of 系统设置, 统计分析, 发票开具, 发票查询 and 发票冲红, each shown in a window of its own.
     /// </summary>
     public class PageTests : IClassFixture<FreshDatabase>
     {
@@ -37,6 +38,17 @@ namespace Main.Tests
             InvoiceBook book = new InvoiceBook { BookId = Common.GuidString, BookName = "第一卷", InvoiceTypeInfo = type, CatagoryCode = "134001000001", StartNo = 1, EndNo = 100, NextNo = 1, IsDefault = true, CollarVotesTime = DateTime.Today };
             new InvoiceBookManager().Insert(book);
             return book;
+        }
+
+        /// <summary>
+        /// A normal invoice of 100.00 stored straight through InvoiceManager.
+        /// </summary>
+        private void NewInvoice(InvoiceBook book, DateTime drawTime, int invoiceNo)
+        {
+            new InvoiceManager().Insert(new Invoice { InvoiceId = Common.GuidString, InvoiceBookInfo = book, InvoiceNo = Common.CreateInvoiceNo(invoiceNo),
+                InvoiceWithNo = "", MachinePrintCode = "", MachinePrintNo = "", MachineNo = "", TaxControlCode = "", IndustryName = "", DrawTime = drawTime, Drawer = "张三",
+                TotalMoney = 100, BankName = "", InvoiceState = InvoiceStateMode.Normal, InvoiceMode = InvoiceMode.Universal, Remark = "",
+                TaxpayerName = "某某商店", TaxpayerNo = "340100123456789", TaxpayerAddr = "", TaxpayerTel = "", TaxpayerId = TaxpayerId });
         }
 
         /// <summary>
@@ -85,14 +97,8 @@ namespace Main.Tests
         public void InvoiceInventory_PrintsTheInvoicesOfTheDateRange()
         {
             InvoiceBook book = NewBook("21330", "001");
-            InvoiceManager invoiceManager = new InvoiceManager();
             foreach (DateTime drawTime in new[] { new DateTime(2024, 2, 29, 18, 0, 0), new DateTime(2024, 3, 1, 9, 0, 0), new DateTime(2024, 3, 31, 20, 0, 0), new DateTime(2024, 4, 1, 8, 0, 0) })
-            {
-                invoiceManager.Insert(new Invoice { InvoiceId = Common.GuidString, InvoiceBookInfo = book, InvoiceNo = Common.CreateInvoiceNo(drawTime.Day * 100 + drawTime.Month),
-                    InvoiceWithNo = "", MachinePrintCode = "", MachinePrintNo = "", MachineNo = "", TaxControlCode = "", IndustryName = "", DrawTime = drawTime, Drawer = "张三",
-                    TotalMoney = 100, BankName = "", InvoiceState = InvoiceStateMode.Normal, InvoiceMode = InvoiceMode.Universal, Remark = "",
-                    TaxpayerName = "某某商店", TaxpayerNo = "340100123456789", TaxpayerAddr = "", TaxpayerTel = "", TaxpayerId = TaxpayerId });
-            }
+                NewInvoice(book, drawTime, drawTime.Day * 100 + drawTime.Month);
 
             UcInvoiceInventory page = new UcInvoiceInventory(user, InvoiceListMode.ElecAccountInventoryList);
             Form host = Host(page);
@@ -107,6 +113,29 @@ namespace Main.Tests
             Assert.DoesNotContain("00002902", listing);
             Assert.DoesNotContain("00000104", listing);
             Assert.Contains("paramStartDate: 2024-03-01 00:00:00", listing);
+        }
+
+        [Fact]
+        public void InvoiceStat_ListsTheDaysOfTheMonthThenClosesWithItsButton()
+        {
+            InvoiceBook book = NewBook("21330", "001");
+            NewInvoice(book, new DateTime(2024, 2, 5, 9, 0, 0), 1);
+            NewInvoice(book, new DateTime(2024, 2, 5, 16, 0, 0), 2);
+            NewInvoice(book, new DateTime(2024, 3, 1, 8, 0, 0), 3);
+            UcInvoiceStat page = new UcInvoiceStat(user);
+            Form host = Host(page);
+            Ui.Find<DateTimePicker>(page, "dtpBeginTime").Value = new DateTime(2024, 2, 10);
+            Ui.Click(page, "btnSearch");
+            DataGridView days = Ui.Find<DataGridView>(page, "dgvMonthInvoiceMoney");
+            Assert.Equal(29, days.RowCount);
+            Assert.Equal("200.00", days.Rows[4].Cells["colMoney"].Value);
+            Assert.Equal(1, days.Rows.Cast<DataGridViewRow>().Count(r => (string)r.Cells["colMoney"].Value != "0.00"));
+
+            // 取消 lies inside the page's bottom bar, and closes the page.
+            Assert.InRange(Ui.Find<Control>(page, "btnCancel").Bottom, 1, Ui.Find<Control>(page, "pnlBottomToolbar").Height);
+            Ui.Click(page, "btnCancel");
+            Assert.True(page.IsDisposed);
+            host.Close();
         }
 
         [Fact]
@@ -133,6 +162,66 @@ namespace Main.Tests
             UserFieldValue saved = new UserFieldValueManager().SelectUserFieldValueList(page.InvoiceInfo).Single();
             Assert.Equal("车牌号", saved.FieldText);
             Assert.Equal("皖A12345", saved.FieldValue);
+        }
+        [Fact]
+        public void UniversalInvoice_FieldsAndPrintButtonLieInsideTheirPanels()
+        {
+            // The work area takes the size of the invoice's background image; the toolbar must not shrink below its button.
+            UcUniversalInvoice page = new UcUniversalInvoice(user, NewBook("21330", "001"), InvoiceOper.Drawer);
+            Form host = Host(page);
+            Panel workArea = Ui.Find<Panel>(page, "pnlWorkArea");
+            foreach (string name in new[] { "txtCustomerName", "dgvProductList", "txtDrawer" })
+                Assert.True(workArea.ClientRectangle.Contains(Ui.Find<Control>(page, name).Bounds), name);
+            Control print = Ui.Find<Control>(page, "btnPrintView");
+            Assert.True(print.Parent.ClientRectangle.Contains(print.Bounds));
+            host.Close();
+        }
+
+        [Fact]
+        public void UniversalInvoice_NameTypedInTheFirstCell_IsKeptAndTheNextRowsSpecificationStartsEmpty()
+        {
+            UcUniversalInvoice page = new UcUniversalInvoice(user, NewBook("21330", "001"), InvoiceOper.Drawer);
+            Form host = Host(page);
+            DataGridView products = Ui.Find<DataGridView>(page, "dgvProductList");
+            Func<ComboBox> box = () => products.Controls.OfType<ComboBox>().Single(c => c.Visible);
+            // Each step enters a cell as a click does and types into the box shown over it.
+            products.CurrentCell = products[0, 0];
+            box().Text = "小麦";
+            products.CurrentCell = products[1, 0];
+            box().Text = "一等";
+            products.CurrentCell = products[1, 1];
+            Assert.Equal("", box().Text);
+            Assert.Equal("小麦", products[0, 0].Value);
+            host.Close();
+        }
+
+        [Fact]
+        public void InvoiceList_DetailLinkOfAFoundInvoiceShowsItsText()
+        {
+            InvoiceBook book = NewBook("21330", "001");
+            new InvoiceManager().Insert(new Invoice { InvoiceId = Common.GuidString, InvoiceBookInfo = book, InvoiceNo = "00000001", InvoiceWithNo = "", MachinePrintCode = "", MachinePrintNo = "",
+                MachineNo = "", TaxControlCode = "", IndustryName = "", DrawTime = DateTime.Now, Drawer = "张三", TotalMoney = 100, BankName = "", InvoiceState = InvoiceStateMode.Normal,
+                InvoiceMode = InvoiceMode.Universal, Remark = "", TaxpayerName = "某某商店", TaxpayerNo = "340100123456789", TaxpayerAddr = "", TaxpayerTel = "", TaxpayerId = TaxpayerId });
+            UcInvoiceList page = new UcInvoiceList(user);
+            Form host = Host(page);
+            Ui.Click(page, "btnSearch");
+            // The link is clicked on its text, so without text 详细 cannot be opened.
+            Assert.Equal("详细", Ui.Find<DataGridView>(page, "dgvInvoiceList").Rows[0].Cells["colDetail"].FormattedValue);
+            host.Close();
+        }
+
+        [Fact]
+        public void HandInvoiceToRed_BlueCodeAndNumberTakeDigits()
+        {
+            UcUniversalInvoice page = new UcUniversalInvoice(user, NewBook("21330", "001"), InvoiceOper.ChangeInvoice);
+            Form host = Host(page);
+            foreach (string name in new[] { "txtBlueCatagoryCode", "txtBlueInvoiceNo" })
+            {
+                KeyPressEventArgs key = new KeyPressEventArgs('7');
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Find<Control>(page, name), new object[] { key });
+                Assert.False(key.Handled, name);
+            }
+            host.Close();
         }
     }
 }

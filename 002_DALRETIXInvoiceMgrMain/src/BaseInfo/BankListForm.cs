@@ -93,7 +93,8 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
                 IList<BasicData> bankList = dgvBankList.DataSource as List<BasicData>;
                 bankList.RemoveAt(dgvBankList.SelectedRows[0].Index);
                 dgvBankList.DataSource = null;
-                dgvBankList.DataSource = bankList;
+                // A new list: Mono's grid keeps the old list's position, which is past the end once its last row is removed.
+                dgvBankList.DataSource = new List<BasicData>(bankList);
 
                 MessageBox.Show(this, "删除银行帐号信息成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

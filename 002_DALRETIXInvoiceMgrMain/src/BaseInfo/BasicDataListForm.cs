@@ -144,7 +144,8 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
                 // list and its columns cannot be sorted.
                 basicDataList.RemoveAt(dgvBasicDataList.SelectedRows[0].Index);
                 dgvBasicDataList.DataSource = null;
-                dgvBasicDataList.DataSource = basicDataList;
+                // A new list: Mono's grid keeps the old list's position, which is past the end once its last row is removed.
+                dgvBasicDataList.DataSource = new List<BasicData>(basicDataList);
                 
 
                 MessageBox.Show(this, String.Format("删除{0}成功！", this.Text),

@@ -94,7 +94,8 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
                 IList<Customer> customerList = dgvCustomerList.DataSource as List<Customer>;
                 customerList.RemoveAt(dgvCustomerList.SelectedRows[0].Index);
                 dgvCustomerList.DataSource = null;
-                dgvCustomerList.DataSource = customerList;
+                // A new list: Mono's grid keeps the old list's position, which is past the end once its last row is removed.
+                dgvCustomerList.DataSource = new List<Customer>(customerList);
 
                 MessageBox.Show(this, "删除客户信息成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

@@ -94,7 +94,8 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
                 IList<Product> productList = dgvProductList.DataSource as List<Product>;
                 productList.RemoveAt(dgvProductList.SelectedRows[0].Index);
                 dgvProductList.DataSource = null;
-                dgvProductList.DataSource = productList;
+                // A new list: Mono's grid keeps the old list's position, which is past the end once its last row is removed.
+                dgvProductList.DataSource = new List<Product>(productList);
 
                 MessageBox.Show(this, "删除商品信息成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

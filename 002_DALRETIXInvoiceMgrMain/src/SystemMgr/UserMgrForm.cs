@@ -159,7 +159,8 @@ namespace DALRETIX.InvoiceMgr.Main.SystemMgr
                 userList.RemoveAt(this.dgvUserList.CurrentRow.Index);
 
                 this.dgvUserList.DataSource = null;
-                this.dgvUserList.DataSource = userList;
+                // A new list: Mono's grid keeps the old list's position, which is past the end once its last row is removed.
+                this.dgvUserList.DataSource = new List<User>(userList);
 
                 MessageBox.Show(this, "删除用户信息成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

@@ -192,6 +192,10 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
                 case "colExportState":
                     e.Value = invoice.IsExport ? "已导出" : "未导出";
                     break;
+                case "colDetail":
+                    // Mono ignores UseColumnTextForLinkValue: without this the link has no text to show or click.
+                    e.Value = colDetail.Text;
+                    break;
                 default:
                     break;
             }

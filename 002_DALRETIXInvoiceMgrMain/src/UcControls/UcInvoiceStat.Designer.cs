@@ -71,7 +71,6 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
             // 
             // pnlBottomToolbar
             // 
-            this.pnlBottomToolbar.AutoSize = true;
             this.pnlBottomToolbar.CanvasColor = System.Drawing.SystemColors.Control;
             this.pnlBottomToolbar.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.pnlBottomToolbar.Controls.Add(this.btnCancel);

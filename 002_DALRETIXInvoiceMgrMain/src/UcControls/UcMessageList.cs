@@ -73,7 +73,8 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
                 IList<Message> messageList = dgvMessageList.DataSource as List<Message>;
                 messageList.RemoveAt(dgvMessageList.SelectedRows[0].Index);
                 dgvMessageList.DataSource = null;
-                dgvMessageList.DataSource = messageList;
+                // A new list: Mono's grid keeps the old list's position, which is past the end once its last row is removed.
+                dgvMessageList.DataSource = new List<Message>(messageList);
 
                 MessageBox.Show(this, "删除消息成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

@@ -82,6 +82,10 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
                 cmbProduct.Style = cmbSpecification.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
                 dgvProductList.Controls.Add(cmbProduct);
                 dgvProductList.Controls.Add(cmbSpecification);
+                // The boxes are the only editors of these two columns (Mono would open the grid's
+                // own editor over them), and no cell is current yet, so the first click enters one.
+                colProductName.ReadOnly = colSpecification.ReadOnly = true;
+                dgvProductList.CurrentCell = null;
                 // Both SelectedIndexChanged handlers act only while their combo box is visible,
                 // which lets the code below change selections and data sources without wiping row
                 // values.
@@ -446,7 +450,9 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
             }
             else
             {
+                // Clearing the selection does not clear the typed text under Mono.
                 cmbSpecification.SelectedIndex = -1;
+                cmbSpecification.Text = "";
             }
             cmbSpecification.Visible = true;
             cmbSpecification.Focus();

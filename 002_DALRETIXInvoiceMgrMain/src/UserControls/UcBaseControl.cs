@@ -128,6 +128,8 @@ namespace DALRETIX.InvoiceMgr.Main.UserControls
                 // The base page is hidden while the new page is sized, docked, added and brought
                 // to front, and it is shown again afterwards.
                 this.Visible = false;
+                // The new page, too, is shown only once added: Mono stacks its child windows in order only then.
+                controller.Visible = false;
                 controller.InvoiceBookInfo = invoiceBookInfo;
                 controller.InvoiceInfo = invoiceInfo;
                 controller.Width = parentPanel.Width;
@@ -137,6 +139,7 @@ namespace DALRETIX.InvoiceMgr.Main.UserControls
                 controller.Disposed += new EventHandler(ucInvoiceControl_Disposed);
                 parentPanel.Controls.Add(controller);
                 controller.BringToFront();
+                controller.Visible = true;
 
                 this.Visible = true;
 

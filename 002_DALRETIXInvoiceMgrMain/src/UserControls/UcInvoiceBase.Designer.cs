@@ -41,7 +41,6 @@ namespace DALRETIX.InvoiceMgr.Main.UserControls
             // 
             // pnlBottomToolbar
             // 
-            this.pnlBottomToolbar.AutoSize = true;
             this.pnlBottomToolbar.CanvasColor = System.Drawing.SystemColors.Control;
             this.pnlBottomToolbar.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.pnlBottomToolbar.Controls.Add(this.txtBlueCatagoryCode);
@@ -67,7 +66,7 @@ namespace DALRETIX.InvoiceMgr.Main.UserControls
             // txtBlueCatagoryCode
             // 
             this.txtBlueCatagoryCode.Border.Class = "TextBoxBorder";
-            this.txtBlueCatagoryCode.InputMode = DALRETIX.InvoiceMgr.Controls.InputMode.Integer;
+            this.txtBlueCatagoryCode.InputMode = DALRETIX.InvoiceMgr.Controls.InputMode.OnlyNumber;
             this.txtBlueCatagoryCode.Location = new System.Drawing.Point(178, 7);
             this.txtBlueCatagoryCode.MaxLength = 12;
             this.txtBlueCatagoryCode.MaxValue = 0D;
@@ -83,7 +82,7 @@ namespace DALRETIX.InvoiceMgr.Main.UserControls
             // txtBlueInvoiceNo
             // 
             this.txtBlueInvoiceNo.Border.Class = "TextBoxBorder";
-            this.txtBlueInvoiceNo.InputMode = DALRETIX.InvoiceMgr.Controls.InputMode.Integer;
+            this.txtBlueInvoiceNo.InputMode = DALRETIX.InvoiceMgr.Controls.InputMode.OnlyNumber;
             this.txtBlueInvoiceNo.Location = new System.Drawing.Point(388, 7);
             this.txtBlueInvoiceNo.MaxLength = 8;
             this.txtBlueInvoiceNo.MaxValue = 0D;

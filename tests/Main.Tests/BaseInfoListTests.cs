@@ -66,5 +66,23 @@ namespace Main.Tests
                 (f, name) => { Ui.Set(f, "txtBankName", name); Ui.Set(f, "txtBankCode", "6222000011112222"); },
                 () => new BasicDataManager().SelectBasicDataList(TaxpayerId, BasicDataMode.Bank).Select(b => b.Content));
         }
-    }
+
+        /// <summary>
+        /// A list form sized by its subclass keeps its buttons inside the window, right of the list (发票本设置 could not be closed).
+        /// </summary>
+        [Fact]
+        public void InvoiceBookListForm_ButtonsStandInsideTheWindowRightOfTheList()
+        {
+            InvoiceBookListForm form = new InvoiceBookListForm(user);
+            form.Show();
+            System.Func<string, System.Drawing.Rectangle> bounds = name =>
+            {
+                Control c = Ui.Find<Control>(form, name);
+                return form.RectangleToClient(c.RectangleToScreen(c.ClientRectangle));
+            };
+            Assert.True(form.ClientRectangle.Contains(bounds("btnClose")));
+            Assert.False(bounds("btnInsert").IntersectsWith(bounds("cmbInvoice")));
+            form.Close();
+        }
+}
 }

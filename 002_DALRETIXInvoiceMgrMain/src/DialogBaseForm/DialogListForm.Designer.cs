@@ -32,15 +32,16 @@ namespace DALRETIX.InvoiceMgr.Main.DialogBaseForm
             this.btnEdit = new DALRETIX.InvoiceMgr.Controls.Button();
             this.btnDelete = new DALRETIX.InvoiceMgr.Controls.Button();
             this.btnClose = new DALRETIX.InvoiceMgr.Controls.Button();
+            this.pnlButtons = new System.Windows.Forms.Panel();
+            this.pnlButtons.SuspendLayout();
             this.SuspendLayout();
             // 
             // btnInsert
             // 
-            this.btnInsert.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnInsert.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnInsert.Caption = "新增";
             this.btnInsert.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.btnInsert.Location = new System.Drawing.Point(487, 12);
+            this.btnInsert.Location = new System.Drawing.Point(0, 12);
             this.btnInsert.Name = "btnInsert";
             this.btnInsert.Size = new System.Drawing.Size(86, 30);
             this.btnInsert.TabIndex = 100;
@@ -49,11 +50,10 @@ namespace DALRETIX.InvoiceMgr.Main.DialogBaseForm
             // 
             // btnEdit
             // 
-            this.btnEdit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnEdit.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnEdit.Caption = "编辑";
             this.btnEdit.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.btnEdit.Location = new System.Drawing.Point(487, 50);
+            this.btnEdit.Location = new System.Drawing.Point(0, 50);
             this.btnEdit.Name = "btnEdit";
             this.btnEdit.Size = new System.Drawing.Size(86, 30);
             this.btnEdit.TabIndex = 101;
@@ -62,11 +62,10 @@ namespace DALRETIX.InvoiceMgr.Main.DialogBaseForm
             // 
             // btnDelete
             // 
-            this.btnDelete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnDelete.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnDelete.Caption = "删除";
             this.btnDelete.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.btnDelete.Location = new System.Drawing.Point(487, 88);
+            this.btnDelete.Location = new System.Drawing.Point(0, 88);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(86, 30);
             this.btnDelete.TabIndex = 102;
@@ -75,25 +74,32 @@ namespace DALRETIX.InvoiceMgr.Main.DialogBaseForm
             // 
             // btnClose
             // 
-            this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnClose.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.btnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnClose.Caption = "关闭";
             this.btnClose.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.btnClose.Location = new System.Drawing.Point(487, 281);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(86, 30);
             this.btnClose.TabIndex = 103;
             this.btnClose.ToolTip = null;
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
+            // pnlButtons
+            // 
+            this.pnlButtons.Controls.Add(this.btnInsert);
+            this.pnlButtons.Controls.Add(this.btnEdit);
+            this.pnlButtons.Controls.Add(this.btnDelete);
+            this.pnlButtons.Controls.Add(this.btnClose);
+            this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Right;
+            this.pnlButtons.Name = "pnlButtons";
+            this.pnlButtons.Padding = new System.Windows.Forms.Padding(0, 0, 12, 12);
+            this.pnlButtons.Width = 98;
+            // 
             // DialogListForm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(585, 323);
-            this.Controls.Add(this.btnInsert);
-            this.Controls.Add(this.btnEdit);
-            this.Controls.Add(this.btnDelete);
-            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.pnlButtons);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -103,6 +109,7 @@ namespace DALRETIX.InvoiceMgr.Main.DialogBaseForm
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "DialogListForm";
             this.Load += new System.EventHandler(this.DialogListForm_Load);
+            this.pnlButtons.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -113,5 +120,6 @@ namespace DALRETIX.InvoiceMgr.Main.DialogBaseForm
         private DALRETIX.InvoiceMgr.Controls.Button btnEdit;
         private DALRETIX.InvoiceMgr.Controls.Button btnDelete;
         private DALRETIX.InvoiceMgr.Controls.Button btnClose;
+        private System.Windows.Forms.Panel pnlButtons;
     }
 }

@@ -199,9 +199,7 @@ namespace Main.Tests
         public void InvoiceList_DetailLinkOfAFoundInvoiceShowsItsText()
         {
             InvoiceBook book = NewBook("21330", "001");
-            new InvoiceManager().Insert(new Invoice { InvoiceId = Common.GuidString, InvoiceBookInfo = book, InvoiceNo = "00000001", InvoiceWithNo = "", MachinePrintCode = "", MachinePrintNo = "",
-                MachineNo = "", TaxControlCode = "", IndustryName = "", DrawTime = DateTime.Now, Drawer = "张三", TotalMoney = 100, BankName = "", InvoiceState = InvoiceStateMode.Normal,
-                InvoiceMode = InvoiceMode.Universal, Remark = "", TaxpayerName = "某某商店", TaxpayerNo = "340100123456789", TaxpayerAddr = "", TaxpayerTel = "", TaxpayerId = TaxpayerId });
+            NewInvoice(book, DateTime.Now, 1);
             UcInvoiceList page = new UcInvoiceList(user);
             Form host = Host(page);
             Ui.Click(page, "btnSearch");

@@ -1,10 +1,7 @@
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using DALRETIX.InvoiceMgr.Data.Sqlite;
 using DALRETIX.InvoiceMgr.Logic;
 using DALRETIX.InvoiceMgr.Main;
-using DALRETIX.InvoiceMgr.Util;
 using Xunit;
 
 namespace Main.Tests
@@ -17,10 +14,7 @@ namespace Main.Tests
         [Fact]
         public void FirstStart_RegisterTaxpayer_ThenOnlyTheRightPasswordOpensTheMainWindow()
         {
-            DbHelper.CloseConnection();
-            File.Delete(Common.DocumentFullPath + "GInvoice.db");
-            File.Delete(Common.DocumentFullPath + "Loginconfig.dat");
-            typeof(LoginForm).Assembly.GetType("DALRETIX.InvoiceMgr.Main.Program").GetMethod("InitData").Invoke(null, null);
+            new FreshDatabase();
             Assert.Empty(new TaxpayerManager().SelectAllTaxpayer());
 
             LoginForm login = new LoginForm();

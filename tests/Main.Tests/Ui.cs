@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using DALRETIX.InvoiceMgr.Data.Sqlite;
 using DALRETIX.InvoiceMgr.Model;
@@ -15,7 +14,7 @@ using Xunit;
 namespace Main.Tests
 {
     /// <summary>
-    /// 新建的 GInvoice.db：执行随程序发布的 GInvoice.sql
+    /// 新建的 GInvoice.db 和登录配置文件：由程序的 InitData 创建（测试类的执行顺序不定）
     /// </summary>
     public class FreshDatabase
     {
@@ -23,7 +22,8 @@ namespace Main.Tests
         {
             DbHelper.CloseConnection();
             File.Delete(Common.DocumentFullPath + "GInvoice.db");
-            DbHelper.ExecuteNonQuery(File.ReadAllText(Common.AppFullPath + "GInvoice.sql", Encoding.UTF8));
+            File.Delete(Common.DocumentFullPath + "Loginconfig.dat");
+            typeof(DALRETIX.InvoiceMgr.Main.LoginForm).Assembly.GetType("DALRETIX.InvoiceMgr.Main.Program").GetMethod("InitData").Invoke(null, null);
         }
     }
 

@@ -26,9 +26,7 @@ namespace Main.Tests
         /// </summary>
         private UcInvoiceBase Open(string inSystemCode, string typeCode)
         {
-            InvoiceType type = new InvoiceType { TypeId = Common.GuidString, TypeName = inSystemCode, TypeCode = typeCode, InSystemCode = inSystemCode, MaxItem = 5, TaxpayerId = user.TaxpayerInfo.TaxpayerId };
-            new InvoiceTypeManager().Insert(type);
-            new InvoiceBookManager().Insert(new InvoiceBook { BookId = Common.GuidString, BookName = "第一卷", InvoiceTypeInfo = type, CatagoryCode = "134001000" + inSystemCode, StartNo = 1, EndNo = 100, NextNo = 1, IsDefault = true, CollarVotesTime = DateTime.Today });
+            Ui.NewBook(user, typeCode, inSystemCode);
             host.Controls.Clear();
             host.Show();
             UcInvoiceOperPage start = new UcInvoiceOperPage(user, InvoiceOper.Create);

@@ -31,15 +31,6 @@ namespace Main.Tests
             return host;
         }
 
-        private InvoiceBook NewBook(string typeCode, string inSystemCode)
-        {
-            InvoiceType type = new InvoiceType { TypeId = Common.GuidString, TypeName = "通用机打发票", TypeCode = typeCode, InSystemCode = inSystemCode, MaxItem = 5, TaxpayerId = TaxpayerId };
-            new InvoiceTypeManager().Insert(type);
-            InvoiceBook book = new InvoiceBook { BookId = Common.GuidString, BookName = "第一卷", InvoiceTypeInfo = type, CatagoryCode = "134001000001", StartNo = 1, EndNo = 100, NextNo = 1, IsDefault = true, CollarVotesTime = DateTime.Today };
-            new InvoiceBookManager().Insert(book);
-            return book;
-        }
-
         /// <summary>
         /// A normal invoice of 100.00 stored straight through InvoiceManager.
         /// </summary>
@@ -96,7 +87,7 @@ namespace Main.Tests
         [Fact]
         public void InvoiceInventory_PrintsTheInvoicesOfTheDateRange()
         {
-            InvoiceBook book = NewBook("21330", "001");
+            InvoiceBook book = Ui.NewBook(user, "21330", "001");
             foreach (DateTime drawTime in new[] { new DateTime(2024, 2, 29, 18, 0, 0), new DateTime(2024, 3, 1, 9, 0, 0), new DateTime(2024, 3, 31, 20, 0, 0), new DateTime(2024, 4, 1, 8, 0, 0) })
                 NewInvoice(book, drawTime, drawTime.Day * 100 + drawTime.Month);
 
@@ -118,7 +109,7 @@ namespace Main.Tests
         [Fact]
         public void InvoiceStat_ListsTheDaysOfTheMonthThenClosesWithItsButton()
         {
-            InvoiceBook book = NewBook("21330", "001");
+            InvoiceBook book = Ui.NewBook(user, "21330", "001");
             NewInvoice(book, new DateTime(2024, 2, 5, 9, 0, 0), 1);
             NewInvoice(book, new DateTime(2024, 2, 5, 16, 0, 0), 2);
             NewInvoice(book, new DateTime(2024, 3, 1, 8, 0, 0), 3);
@@ -141,7 +132,7 @@ namespace Main.Tests
         [Fact]
         public void UniversalInvoice_SavedWithACustomField_KeepsItsNameAndValue()
         {
-            InvoiceBook book = NewBook("21340", "001");
+            InvoiceBook book = Ui.NewBook(user, "21340", "001");
             new UserFieldManager().Insert(new UserField(Common.GuidString, "车牌号", "21340", UserFieldMode.UserField, true, 0, TaxpayerId));
             UcUniversalInvoice page = new UcUniversalInvoice(user, book, InvoiceOper.Drawer);
             Form host = Host(page);
@@ -167,7 +158,7 @@ namespace Main.Tests
         public void UniversalInvoice_FieldsAndPrintButtonLieInsideTheirPanels()
         {
             // The work area takes the size of the invoice's background image; the toolbar must not shrink below its button.
-            UcUniversalInvoice page = new UcUniversalInvoice(user, NewBook("21330", "001"), InvoiceOper.Drawer);
+            UcUniversalInvoice page = new UcUniversalInvoice(user, Ui.NewBook(user, "21330", "001"), InvoiceOper.Drawer);
             Form host = Host(page);
             Panel workArea = Ui.Find<Panel>(page, "pnlWorkArea");
             foreach (string name in new[] { "txtCustomerName", "dgvProductList", "txtDrawer" })
@@ -180,7 +171,7 @@ namespace Main.Tests
         [Fact]
         public void UniversalInvoice_NameTypedInTheFirstCell_IsKeptAndTheNextRowsSpecificationStartsEmpty()
         {
-            UcUniversalInvoice page = new UcUniversalInvoice(user, NewBook("21330", "001"), InvoiceOper.Drawer);
+            UcUniversalInvoice page = new UcUniversalInvoice(user, Ui.NewBook(user, "21330", "001"), InvoiceOper.Drawer);
             Form host = Host(page);
             DataGridView products = Ui.Find<DataGridView>(page, "dgvProductList");
             Func<ComboBox> box = () => products.Controls.OfType<ComboBox>().Single(c => c.Visible);
@@ -198,7 +189,7 @@ namespace Main.Tests
         [Fact]
         public void InvoiceList_DetailLinkOfAFoundInvoiceShowsItsText()
         {
-            InvoiceBook book = NewBook("21330", "001");
+            InvoiceBook book = Ui.NewBook(user, "21330", "001");
             NewInvoice(book, DateTime.Now, 1);
             UcInvoiceList page = new UcInvoiceList(user);
             Form host = Host(page);
@@ -211,7 +202,7 @@ namespace Main.Tests
         [Fact]
         public void HandInvoiceToRed_BlueCodeAndNumberTakeDigits()
         {
-            UcUniversalInvoice page = new UcUniversalInvoice(user, NewBook("21330", "001"), InvoiceOper.ChangeInvoice);
+            UcUniversalInvoice page = new UcUniversalInvoice(user, Ui.NewBook(user, "21330", "001"), InvoiceOper.ChangeInvoice);
             Form host = Host(page);
             foreach (string name in new[] { "txtBlueCatagoryCode", "txtBlueInvoiceNo" })
             {

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DALRETIX.InvoiceMgr.Data.Sqlite;
+using DALRETIX.InvoiceMgr.Logic;
 using DALRETIX.InvoiceMgr.Model;
 using DALRETIX.InvoiceMgr.Util;
 using Xunit;
@@ -39,6 +40,18 @@ namespace Main.Tests
         {
             return new User { UserId = Common.GuidString, LoginId = "admin", UserName = "张三", RoleId = 1,
                 TaxpayerInfo = new Taxpayer { TaxpayerId = Common.GuidString, RegistryNo = "340100123456789", TaxpayerName = "某某商店", Address = "合肥", TaxpayerTel = "" } };
+        }
+
+        /// <summary>
+        /// A stored default book of a new type of the user's taxpayer; the category code ends with the kind's code.
+        /// </summary>
+        public static InvoiceBook NewBook(User user, string typeCode, string inSystemCode)
+        {
+            InvoiceType type = new InvoiceType { TypeId = Common.GuidString, TypeName = "通用机打发票", TypeCode = typeCode, InSystemCode = inSystemCode, MaxItem = 5, TaxpayerId = user.TaxpayerInfo.TaxpayerId };
+            new InvoiceTypeManager().Insert(type);
+            InvoiceBook book = new InvoiceBook { BookId = Common.GuidString, BookName = "第一卷", InvoiceTypeInfo = type, CatagoryCode = "134001000" + inSystemCode, StartNo = 1, EndNo = 100, NextNo = 1, IsDefault = true, CollarVotesTime = DateTime.Today };
+            new InvoiceBookManager().Insert(book);
+            return book;
         }
 
         public static T Find<T>(Control parent, string name) where T : Control

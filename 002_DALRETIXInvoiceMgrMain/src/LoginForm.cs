@@ -139,7 +139,7 @@ namespace DALRETIX.InvoiceMgr.Main
                 cmbLoginId.Focus();
                 return false;
             }
-            if (txtLoginPwd.Text.Trim().Equals(""))
+            if (txtLoginPwd.Text.Trim().Equals("") && (txtLoginPwd.Tag == null || txtLoginPwd.Tag.ToString().Trim().Equals("")))
             {
                 MessageBox.Show(this, "登录密码不能为空！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtLoginPwd.Focus();

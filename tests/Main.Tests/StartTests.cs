@@ -12,7 +12,7 @@ namespace Main.Tests
     public class StartTests
     {
         [Fact]
-        public void FirstStart_RegisterTaxpayer_ThenOnlyTheRightPasswordOpensTheMainWindow()
+        public void FirstStart_RegisterTaxpayer_ThenOnlyTheRightOrRememberedPasswordOpensTheMainWindow()
         {
             new FreshDatabase();
             Assert.Empty(new TaxpayerManager().SelectAllTaxpayer());
@@ -36,7 +36,13 @@ namespace Main.Tests
             Assert.False(Application.OpenForms.OfType<MainForm>().Any());
 
             Ui.Set(login, "txtLoginPwd", "123");
+            Ui.Find<CheckBox>(login, "chkRemeberPwd").Checked = true;
             btnLogin.PerformClick();
+            Application.OpenForms.OfType<MainForm>().Single().Dispose();
+
+            login = new LoginForm();                           //再次启动：记住的密码，密码框为空
+            login.Show();
+            Ui.Answer(Ui.Find<Button>(login, "btnLogin").PerformClick);   //不弹出提示
             Application.OpenForms.OfType<MainForm>().Single().Dispose();
         }
     }

@@ -29,7 +29,9 @@ namespace DALRETIX.InvoiceMgr.Update
                 {
                     if (p.Id != currentP.Id)       //各个进程ID不同
                     {
-                        if (p.ProcessName == currentP.ProcessName)   //有相同进程名称
+                        string name;
+                        try { name = p.ProcessName; } catch { continue; }   //进程已退出，名称不可读
+                        if (name == currentP.ProcessName)   //有相同进程名称
                         {
                             try
                             {

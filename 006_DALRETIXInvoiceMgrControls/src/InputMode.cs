@@ -1,6 +1,6 @@
 /*
- * Input modes of the TextBox. String, Integer, OnlyNumber, Double and OnlyHalf are the ones
- * TextBox filters; the later names are set by designers and take their input unfiltered.
+ * Input modes of the TextBox: String, Integer, OnlyNumber, Double and OnlyHalf are the ones
+ * TextBox filters. The later names, set by designers, stand for the mode of the same meaning.
  */
 namespace DALRETIX.InvoiceMgr.Controls
 {
@@ -14,11 +14,11 @@ namespace DALRETIX.InvoiceMgr.Controls
         OnlyNumber,
         Double,
         OnlyHalf,
-        Numeric,
-        Number,
-        NumericOnly,
-        Decimal,
-        Zero,
-        Digit
+        Numeric = Double,       //金额
+        Number = OnlyNumber,    //数字
+        NumericOnly = Double,
+        Decimal = Double,
+        Zero = String,
+        Digit = OnlyNumber
     }
 }

@@ -31,9 +31,10 @@ namespace DALRETIX.InvoiceMgr.Controls.Tests
             KeyedTextBox money = new KeyedTextBox { InputMode = InputMode.Double, Precision = 2, MinValue = 0, MaxValue = 1000 };
             KeyedTextBox count = new KeyedTextBox { InputMode = InputMode.Integer, MinValue = 0, MaxValue = 100, Top = 30 };
             KeyedTextBox half = new KeyedTextBox { InputMode = InputMode.OnlyHalf, Top = 60 };
+            KeyedTextBox digits = new KeyedTextBox { InputMode = InputMode.Digit, Top = 90 };     //发票号码等：数字
             using (Form form = new Form())
             {
-                form.Controls.AddRange(new Control[] { money, count, half });
+                form.Controls.AddRange(new Control[] { money, count, half, digits });
                 form.Show();
 
                 // letters, a fourth digit past 1000, a third decimal and a minus under MinValue 0 are refused; a full-width digit is taken
@@ -42,8 +43,10 @@ namespace DALRETIX.InvoiceMgr.Controls.Tests
                 count.Type("5a.0 1");
                 // full-width letters, digits and space become half-width
                 half.Type("ＡＢ１　c");
+                // the names the screens set join the filtered modes: letters, a dot and a minus are refused
+                digits.Type("0a1.2-3");
 
-                Assert.Equal(new[] { "123.56", "50", "AB1 c" }, new[] { money.Text, count.Text, half.Text });
+                Assert.Equal(new[] { "123.56", "50", "AB1 c", "0123" }, new[] { money.Text, count.Text, half.Text, digits.Text });
             }
         }
     }

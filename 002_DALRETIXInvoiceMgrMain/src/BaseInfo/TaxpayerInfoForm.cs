@@ -112,7 +112,7 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
             txtRegisterNo.MaxLength = 20;
             txtRegisterNo.Name = "txtRegisterNo";
             txtRegisterNo.Size = new Size(181, 21);
-            txtRegisterNo.InputMode = DALRETIX.InvoiceMgr.Controls.InputMode.Numeric;
+            txtRegisterNo.InputMode = DALRETIX.InvoiceMgr.Controls.InputMode.OnlyNumber;
             txtRegisterNo.TabIndex = 2;
             // 
             // lblTaxpayerName
@@ -140,7 +140,7 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
             txtTaxpayerTel.MaxLength = 50;
             txtTaxpayerTel.Name = "txtTaxpayerTel";
             txtTaxpayerTel.Size = new Size(156, 21);
-            txtTaxpayerTel.InputMode = DALRETIX.InvoiceMgr.Controls.InputMode.Numeric;
+            txtTaxpayerTel.InputMode = DALRETIX.InvoiceMgr.Controls.InputMode.OnlyNumber;
             txtTaxpayerTel.TabIndex = 5;
             // 
             // lblTaxpayerTel

@@ -130,7 +130,7 @@ namespace Main.Tests
         }
 
         [Fact]
-        public void UniversalInvoice_SavedWithACustomField_KeepsItsNameAndValue()
+        public void UniversalInvoice_SavedWithACustomField_KeepsItsNameAndValueAndShowsThemAgain()
         {
             InvoiceBook book = Ui.NewBook(user, "21340", "001");
             new UserFieldManager().Insert(new UserField(Common.GuidString, "车牌号", "21340", UserFieldMode.UserField, true, 0, TaxpayerId));
@@ -153,6 +153,15 @@ namespace Main.Tests
             UserFieldValue saved = new UserFieldValueManager().SelectUserFieldValueList(page.InvoiceInfo).Single();
             Assert.Equal("车牌号", saved.FieldText);
             Assert.Equal("皖A12345", saved.FieldValue);
+
+            // 详细: shown again, the first line's name lies under no editor of its own
+            UcUniversalInvoice view = new UcUniversalInvoice(user, page.InvoiceInfo, InvoiceOper.Select);
+            host = Host(view);
+            DataGridView shown = Ui.Find<DataGridView>(view, "dgvProductList");
+            Assert.Equal("小麦", shown[0, 0].Value);
+            Assert.False(shown.IsCurrentCellInEditMode);
+            Assert.Equal("皖A12345", Ui.Find<Panel>(view, "pnlUserFieldsArea").Controls.OfType<UcFieldControl>().Single().Controls.Find("txtFieldValue", true).Single().Text);
+            host.Close();
         }
         [Fact]
         public void UniversalInvoice_FieldsAndPrintButtonLieInsideTheirPanels()

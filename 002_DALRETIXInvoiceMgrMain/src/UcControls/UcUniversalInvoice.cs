@@ -1130,6 +1130,9 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
             // The whole grid becomes read-only; the rate label is widened to 300 to fit the longer
             // text BindInvoiceInfo writes into it.
             dgvProductList.ReadOnly = true;
+            // Mono leaves the editor that EditOnEnter opened, empty, over the current first cell,
+            // in front of the name BindInvoiceInfo writes there; no cell stays current.
+            dgvProductList.CurrentCell = null;
             lblDisountRat.Width = 300;
             // The drawer box stays editable except in void and reprint modes, where it shows the
             // stored drawer.

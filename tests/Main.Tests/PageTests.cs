@@ -160,7 +160,7 @@ namespace Main.Tests
             DataGridView shown = Ui.Find<DataGridView>(view, "dgvProductList");
             Assert.Equal("小麦", shown[0, 0].Value);
             Assert.False(shown.IsCurrentCellInEditMode);
-            Assert.Equal("皖A12345", Ui.Find<Panel>(view, "pnlUserFieldsArea").Controls.OfType<UcFieldControl>().Single().Controls.Find("txtFieldValue", true).Single().Text);
+            Assert.Equal("皖A12345", Ui.Find<Control>(Ui.Find<Panel>(view, "pnlUserFieldsArea").Controls.OfType<UcFieldControl>().Single(), "txtFieldValue").Text);
             host.Close();
         }
         [Fact]

@@ -80,6 +80,8 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
         /// </summary>
         protected override void OkButtonClick()
         {
+            BasicData edited = null;
+            string oldContent = null, oldCode = null, oldRemark = null;
             try
             {
                 BasicData bankInfo = null;
@@ -90,8 +92,12 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
                 else
                 {
                     // In edit mode the caller's object is changed in place, and its fields are
-                    // overwritten before Modify runs.
+                    // overwritten before Modify runs; the catch puts the old values back.
                     bankInfo = BankInfo;
+                    edited = bankInfo;
+                    oldContent = bankInfo.Content;
+                    oldCode = bankInfo.Code;
+                    oldRemark = bankInfo.Remark;
                 }
                 bankInfo.Content = txtBankName.Text.Trim();
                 bankInfo.Code = txtBankCode.Text.Trim();
@@ -115,6 +121,7 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
                 else
                 {
                     dataManager.Modify(bankInfo);
+                    edited = null;
                 }
                 // After a save, BankInfo points to the saved record, so the caller can read its
                 // new id.
@@ -125,6 +132,12 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
             }
             catch
             {
+                if (edited != null)
+                {
+                    edited.Content = oldContent;
+                    edited.Code = oldCode;
+                    edited.Remark = oldRemark;
+                }
                 // Any exception from the save shows a failure message, and DialogResult is not set
                 // to OK.
                 MessageBox.Show(this, "保存银行帐号信息失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);

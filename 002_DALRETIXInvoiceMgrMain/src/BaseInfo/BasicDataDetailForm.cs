@@ -114,6 +114,8 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
         /// </summary>
         protected override void OkButtonClick()
         {
+            BasicData edited = null;
+            string oldContent = null, oldRemark = null, oldCode = null;
             try
             {
                 BasicData info = null;
@@ -125,8 +127,12 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
                 else
                 {
                     // In edit mode info is the caller's own object, so the fields set below change
-                    // it even if Modify later fails.
+                    // it; the catch below puts the old values back if the save fails.
                     info = BasicDataInfo;
+                    edited = info;
+                    oldContent = info.Content;
+                    oldRemark = info.Remark;
+                    oldCode = info.Code;
                 }
                 info.Content = txtName.Text.Trim();
                 info.Remark = txtRemark.Text.Trim();
@@ -151,6 +157,7 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
                 else
                 {
                     manager.Modify(info);
+                    edited = null;
                 }
                 this.BasicDataInfo = info;
                 MessageBox.Show(this, string.Format("保存{0}成功！", this.Text), "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -161,6 +168,12 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
             }
             catch
             {
+                if (edited != null)
+                {
+                    edited.Content = oldContent;
+                    edited.Remark = oldRemark;
+                    edited.Code = oldCode;
+                }
                 // Any exception from the save steps ends here as a failure message, and the dialog
                 // stays open.
                 MessageBox.Show(this, string.Format("保存{0}失败！", this.Text), "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -85,14 +85,21 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo {
         /// 确定按钮单击事件。
         /// </summary>
         protected override void OkButtonClick() {
+            Customer edited = null;
+            string oldName = null, oldCode = null, oldTel = null, oldAddress = null;
             try {
                 Customer model = null;
                 if (this.CustomerInfo == null) {
                     model = new Customer();
                 } else {
                     // In edit mode the caller's own Customer object is changed in place, before
-                    // saving.
+                    // saving; the catch puts the old values back.
                     model = this.CustomerInfo;
+                    edited = model;
+                    oldName = model.CustomerName;
+                    oldCode = model.CustomerCode;
+                    oldTel = model.Tel;
+                    oldAddress = model.Address;
                 }
 
                 model.CustomerName = this.txtCustomerName.Text.Trim();
@@ -120,6 +127,7 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo {
                     mgr.Insert(model);
                 } else {
                     mgr.Modify(model);
+                    edited = null;
                 }
 
                 // After an insert this gives the caller the new record, including its new id.
@@ -128,6 +136,12 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo {
                 MessageBox.Show(this, "保存客户信息成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.DialogResult = DialogResult.OK;
             } catch {
+                if (edited != null) {
+                    edited.CustomerName = oldName;
+                    edited.CustomerCode = oldCode;
+                    edited.Tel = oldTel;
+                    edited.Address = oldAddress;
+                }
                 // Any exception from the save is reported here rather than rethrown, and
                 // DialogResult stays unset, so the dialog remains open.
                 MessageBox.Show(this, "保存客户信息失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -93,6 +93,9 @@ namespace DALRETIX.InvoiceMgr.Main.SystemMgr
         /// </summary>
         protected override void OkButtonClick()
         {
+            User edited = null;
+            string oldLoginId = null, oldUserName = null, oldRemark = null;
+            int oldRoleId = 0;
             try
             {
                 User user = null;
@@ -103,8 +106,14 @@ namespace DALRETIX.InvoiceMgr.Main.SystemMgr
                 }
                 else
                 {
-                    // Edits go onto the caller's own User object rather than a copy.
+                    // Edits go onto the caller's own User object rather than a copy; the catch puts
+                    // the old values back.
                     user = UserInfo;
+                    edited = user;
+                    oldLoginId = user.LoginId;
+                    oldUserName = user.UserName;
+                    oldRoleId = user.RoleId;
+                    oldRemark = user.Remark;
                 }
 
                 user.LoginId = this.txtLoginId.Text.Trim();
@@ -138,6 +147,7 @@ namespace DALRETIX.InvoiceMgr.Main.SystemMgr
                 else
                 {
                     um.Modify(user);
+                    edited = null;
                     // The match is by UserId, so the event fires only when the signed-in user
                     // edits their own account.
                     if (user.UserId.Equals(this.LoginUserInfo.UserId))
@@ -159,6 +169,13 @@ namespace DALRETIX.InvoiceMgr.Main.SystemMgr
             }
             catch
             {
+                if (edited != null)
+                {
+                    edited.LoginId = oldLoginId;
+                    edited.UserName = oldUserName;
+                    edited.RoleId = oldRoleId;
+                    edited.Remark = oldRemark;
+                }
                 // Any exception from the save ends up here, and the dialog stays open for another
                 // try.
                 MessageBox.Show(this, "保存用户信息失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);

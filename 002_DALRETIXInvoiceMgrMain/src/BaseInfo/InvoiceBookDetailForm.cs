@@ -130,8 +130,8 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
                 tmpInvoiceBookInfo.CatagoryCode = txtCatagoryCode.Text.Trim();
                 // The number is parsed as an integer, so "00000100" becomes 100 and leading zeros
                 // are lost.
-                tmpInvoiceBookInfo.StartNo = Convert.ToInt32(txtStartNo.Text.Trim());
-                tmpInvoiceBookInfo.EndNo = Convert.ToInt32(txtEndNo.Text.Trim());
+                tmpInvoiceBookInfo.StartNo = Convert.ToInt32(Ime.FullDigitsToHalf(txtStartNo.Text.Trim()));
+                tmpInvoiceBookInfo.EndNo = Convert.ToInt32(Ime.FullDigitsToHalf(txtEndNo.Text.Trim()));
                 tmpInvoiceBookInfo.IsDefault = chkIsDefault.Checked;
                 // A new record always starts unfinished and with State set to true.
                 tmpInvoiceBookInfo.IsFinished = false;
@@ -167,10 +167,10 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
                     //验证发票本号段是否重叠
                     if (invoiceBookManager.ValidateInvoiceBookNo(tmpInvoiceBookInfo))
                     {
-                        // This commit keeps any invoice type inserted above even though the book
+                        // This rollback discards any invoice type inserted above, since the book
                         // itself is not saved. DialogResult stays unset, so the dialog remains
                         // open for correction.
-                        transOperInfo.Commit();
+                        transOperInfo.RollBack();
                         MessageBox.Show(this, @"您输入的发票起止号段存在重叠！", @"提示", MessageBoxButtons.OK,
                                         MessageBoxIcon.Warning);
                         return;
@@ -265,7 +265,7 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
             // Compares the values as integers: a start of "00000200" and an end of "00000100" give
             // 200 > 100, so the input is rejected. Equal numbers, which make a one-invoice book,
             // pass.
-            if (Convert.ToInt32(txtStartNo.Text.Trim()) > Convert.ToInt32(txtEndNo.Text.Trim()))
+            if (Convert.ToInt32(Ime.FullDigitsToHalf(txtStartNo.Text.Trim())) > Convert.ToInt32(Ime.FullDigitsToHalf(txtEndNo.Text.Trim())))
             {
                 MessageBox.Show(this, @"发票起号不能大于发票止号！", @"提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtStartNo.Focus();

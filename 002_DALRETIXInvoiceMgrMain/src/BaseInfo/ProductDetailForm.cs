@@ -74,6 +74,9 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
         /// </summary>
         protected override void OkButtonClick()
         {
+            Product editing = null;
+            string oldName = null, oldSpecification = null, oldUnit = null;
+            double oldPrice = 0;
             try
             {
                 Product product = null;
@@ -86,6 +89,11 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
                     // Editing writes into the caller's own object, not a copy, so the caller sees
                     // the new values through its reference.
                     product = ProductInfo;
+                    editing = ProductInfo;
+                    oldName = ProductInfo.ProductName;
+                    oldSpecification = ProductInfo.Specification;
+                    oldUnit = ProductInfo.ProductUnit;
+                    oldPrice = ProductInfo.Price;
                 }
 
                 product.ProductName = txtProductName.Text.Trim();
@@ -138,6 +146,13 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
             {
                 // Any exception from building or saving lands here, showing one error and leaving
                 // DialogResult unset.
+                if (editing != null)
+                {
+                    editing.ProductName = oldName;
+                    editing.Specification = oldSpecification;
+                    editing.ProductUnit = oldUnit;
+                    editing.Price = oldPrice;
+                }
                 MessageBox.Show(this, "保存商品信息失败！", "提示",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

@@ -23,10 +23,11 @@ namespace Main.Tests
             {
                 Ui.Set(f, "txtTaxpayerName", "某某商店");
                 Ui.Set(f, "txtRegisterNo", "340100123456789");
+                Ui.Click(f, "btnOk");                          //未选所属地
                 Ui.Find<ComboBox>(f, "cmbLocation").SelectedIndex = 8;
                 Ui.Click(f, "btnOk");
-            }, Ui.Ok);
-            Assert.NotNull(new TaxpayerManager().SelectTaxpayerByRegistryNo("340100123456789"));
+            }, Ui.Ok, Ui.Ok);
+            Assert.Equal(8, (int)new TaxpayerManager().SelectTaxpayerByRegistryNo("340100123456789").Location);
 
             Button btnLogin = Ui.Find<Button>(login, "btnLogin");
             Ui.Set(login, "cmbLoginId", "管理员");

@@ -298,7 +298,7 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
                 return false;
             }
 
-            if (cmbLocation.SelectedIndex == 0)
+            if (cmbLocation.SelectedIndex <= 0)
             {
                 MessageBox.Show(this, "请选择纳税人所属地！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 cmbLocation.Focus();
@@ -315,6 +315,7 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
         {
             TransOperManager transMgr = new TransOperManager();
             TaxpayerManager mgr = new TaxpayerManager();
+            Taxpayer original = TaxpayerInfo;
             try
             {
                 Taxpayer tp = new Taxpayer();
@@ -370,7 +371,6 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
                     // back and keeps the dialog open for correction.
                     if (mgr.Exists(tp.RegistryNo, tp.TaxpayerId))
                     {
-                        TaxpayerInfo = null;
                         transMgr.RollBack();
                         MessageBox.Show(this, "录入的纳税人识别号已经存在！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
@@ -400,7 +400,7 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
             {
                 // Any exception from building, checking or saving rolls back everything done so
                 // far and keeps the dialog open.
-                TaxpayerInfo = null;
+                TaxpayerInfo = original;
                 transMgr.RollBack();
                 MessageBox.Show(this, "保存纳税人信息失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }

@@ -188,7 +188,7 @@ namespace DALRETIX.InvoiceMgr.Main.DataMgr
         /// </summary>
         private void bgWorker_RunWorkerCompleted_ForCount(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Cancelled)
+            if (e.Cancelled || e.Error != null)
             {
                 MessageBox.Show(this, "无效的系统备份文件！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 // Setting DialogResult closes the form when it is shown as a dialog, so no second
@@ -342,14 +342,14 @@ namespace DALRETIX.InvoiceMgr.Main.DataMgr
         /// </summary>
         private void bgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (DataMode == DataOperMode.Backup)
+            if (DataMode == DataOperMode.Backup && e.Error == null)
             {
                 lblAlert.Text = "正在保存备份文件信息：";
                 Compress.CompressStringToFile(BackupFileName, xmlDoc.OuterXml, Encoding.UTF8);
             }
 
-            // OK when the phase finished without cancelling; Abort after a rolled-back restore.
-            DialogResult = e.Cancelled ? DialogResult.Abort : DialogResult.OK;
+            // OK when the phase finished without cancelling or error; Abort otherwise.
+            DialogResult = (e.Cancelled || e.Error != null) ? DialogResult.Abort : DialogResult.OK;
         }
 
         /// <summary>

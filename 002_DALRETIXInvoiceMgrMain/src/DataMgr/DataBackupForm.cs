@@ -79,13 +79,13 @@ namespace DALRETIX.InvoiceMgr.Main.DataMgr
         /// </summary>
         protected override void OkButtonClick()
         {
-            // The paths are joined by plain concatenation, so both base folders must end with a
+            // The source path is joined by plain concatenation, so its base folder must end with a
             // separator, and any exception shows the failure message.
             try
             {
                 // 压缩文件
                 Compress.CompressFile(
-                    String.Format("{0}GInvoice.db", Common.DocumentFullPath), String.Format("{0}{1}.bak", this.txtFolderName.Text.Trim(), this.txtFileName.Text.Trim()));
+                    String.Format("{0}GInvoice.db", Common.DocumentFullPath), Path.Combine(this.txtFolderName.Text.Trim(), String.Format("{0}.bak", this.txtFileName.Text.Trim())));
 
                 MessageBox.Show(this, "备份系统数据成功！", "提示",
                     MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -124,9 +124,8 @@ namespace DALRETIX.InvoiceMgr.Main.DataMgr
             #region 选择sql文件存储路径
             if (DataMode == DataOperMode.Backup)
             {
-                // Folder and name are joined with no separator, so the path is well formed only
-                // when the folder text already ends with a directory separator.
-                sqlFile = string.Format("{0}{1}.bak", this.txtFolderName.Text.Trim(), this.txtFileName.Text.Trim());
+                // Path.Combine adds the separator when the folder text lacks one.
+                sqlFile = System.IO.Path.Combine(this.txtFolderName.Text.Trim(), string.Format("{0}.bak", this.txtFileName.Text.Trim()));
             }
             else
             {

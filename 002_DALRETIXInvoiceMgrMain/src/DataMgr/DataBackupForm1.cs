@@ -129,18 +129,20 @@ namespace DALRETIX.InvoiceMgr.Main.DataMgr
             }
             else
             {
-                OpenFileDialog dlg = new OpenFileDialog();
-                dlg.InitialDirectory = this.txtFolderName.Text.Trim();
-                dlg.RestoreDirectory = true;
-                if (dlg.ShowDialog() == DialogResult.OK)
+                using (OpenFileDialog dlg = new OpenFileDialog())
                 {
-                    sqlFile = dlg.FileName;
-                }
-                else
-                {
-                    // Cancelling the picker returns without starting anything, and this dialog
-                    // stays open.
-                    return;
+                    dlg.InitialDirectory = this.txtFolderName.Text.Trim();
+                    dlg.RestoreDirectory = true;
+                    if (dlg.ShowDialog() == DialogResult.OK)
+                    {
+                        sqlFile = dlg.FileName;
+                    }
+                    else
+                    {
+                        // Cancelling the picker returns without starting anything, and this dialog
+                        // stays open.
+                        return;
+                    }
                 }
             }
             #endregion

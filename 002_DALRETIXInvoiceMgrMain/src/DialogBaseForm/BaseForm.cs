@@ -92,10 +92,10 @@ namespace DALRETIX.InvoiceMgr.Main.DialogBaseForm
             {
                 // With isClear, the new page is recognised by its GUID name and every other child
                 // is disposed.
-                foreach (Control control in parentPanel.Controls)
+                for (int i = parentPanel.Controls.Count - 1; i >= 0; i--)
                 {
-                    if (!control.Name.Equals(ucControl.Name))
-                        control.Dispose();
+                    if (!parentPanel.Controls[i].Name.Equals(ucControl.Name))
+                        parentPanel.Controls[i].Dispose();
                 }
             }
             return true;

@@ -119,12 +119,15 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceOperater
                 {
                     // FileMode.Create replaces any existing file; the StreamWriter uses its
                     // default UTF-8 encoding.
-                    FileStream fs = new FileStream(this.SaveFileName, FileMode.Create, FileAccess.Write);
-                    StreamWriter sw = new StreamWriter(fs);
-                    sw.Write(e.Result.ToString());
-                    sw.Flush();
-                    sw.Close();
-                    fs.Close();
+                    string xml = e.Result.ToString();
+                    using (FileStream fs = new FileStream(this.SaveFileName, FileMode.Create, FileAccess.Write))
+                    using (StreamWriter sw = new StreamWriter(fs))
+                    {
+                        sw.Write(xml);
+                        sw.Flush();
+                        sw.Close();
+                        fs.Close();
+                    }
                 }
                 this.DialogResult = DialogResult.OK;
             }

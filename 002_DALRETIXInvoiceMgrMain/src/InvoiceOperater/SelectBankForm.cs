@@ -93,11 +93,12 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceOperater
         }
 
         /// <summary>
-        /// Runs the same toggle once more.
+        /// Runs the same toggle once more only when the row is left unticked.
         /// </summary>
         private void dgvBankList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            this.dgvBankList_CellClick(sender, e);
+            if (e.RowIndex != -1 && !Convert.ToBoolean(this.dgvBankList.Rows[e.RowIndex].Cells["colSelected"].Value))
+                this.dgvBankList_CellClick(sender, e);
         }
         #endregion
 
@@ -112,8 +113,8 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceOperater
                     MessageBox.Show(this,"请选择银行帐号信息！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                // The record is read from the grid's current row.
-                this.SelectedBankInfo = this.dgvBankList.CurrentRow.DataBoundItem as BasicData;
+                // The record is read from the ticked row kept in Tag.
+                this.SelectedBankInfo = this.dgvBankList.Rows[Convert.ToInt32(this.dgvBankList.Tag)].DataBoundItem as BasicData;
                 if (this.CheckBoxValue)
                 {
                     new BasicDataManager().SetDefault(this.SelectedBankInfo);

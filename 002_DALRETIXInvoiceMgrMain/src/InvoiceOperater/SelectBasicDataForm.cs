@@ -129,7 +129,9 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceOperater
 
         private void dgvBasicDataList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            dgvBasicDataList_CellClick(sender, e);
+            // Toggles once more only when the row is left unticked.
+            if (e.RowIndex != -1 && !Convert.ToBoolean(dgvBasicDataList.Rows[e.RowIndex].Cells["colSelected"].Value))
+                dgvBasicDataList_CellClick(sender, e);
         }
 
         /// <summary>

@@ -110,8 +110,9 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceOperater
         /// <param name="e"></param>
         private void dgvCustomerList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            // A double click runs the same tick logic as a single click.
-            this.dgvCustomerList_CellClick(sender, e);
+            // A double click runs the same tick logic once more only when the row is left unticked.
+            if (e.RowIndex != -1 && !Convert.ToBoolean(this.dgvCustomerList.Rows[e.RowIndex].Cells["colSelected"].Value))
+                this.dgvCustomerList_CellClick(sender, e);
         }
 
         /// <summary>

@@ -112,8 +112,9 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceOperater {
         /// <param name="sender">事件拥有者。</param>
         /// <param name="e">事件参数。</param>
         private void dgvInvoiceBookList_CellDoubleClick(object sender, DataGridViewCellEventArgs e) {
-            // Treated exactly as a single click.
-            this.dgvInvoiceBookList_CellClick(sender, e);
+            // Treated as a single click only when the row is left unticked.
+            if (e.RowIndex != -1 && !Convert.ToBoolean(this.dgvInvoiceBookList.Rows[e.RowIndex].Cells[colSelected.Name].Value))
+                this.dgvInvoiceBookList_CellClick(sender, e);
         }
 
         /// <summary>

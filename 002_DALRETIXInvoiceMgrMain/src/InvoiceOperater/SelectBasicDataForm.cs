@@ -148,8 +148,8 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceOperater
                     MessageBox.Show(this, string.Format("请选择{0}！", DataTypeName), "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                // The text is taken from the content cell of the grid's current row.
-                SelectedBasicData = dgvBasicDataList.CurrentRow.Cells["colBasicData"].Value.ToString();
+                // The text is taken from the content cell of the ticked row held in Tag.
+                SelectedBasicData = dgvBasicDataList.Rows[Convert.ToInt32(dgvBasicDataList.Tag)].Cells["colBasicData"].Value.ToString();
                 DialogResult = DialogResult.OK;
             }
             catch (Exception ex)

@@ -129,9 +129,9 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceOperater
                     MessageBox.Show(this, "请选择客户信息！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                // The customer is read from the grid's current row, and the as cast gives null if
+                // The customer is read from the ticked row recorded in Tag, and the as cast gives null if
                 // the bound item is not a Customer.
-                SelectedCustomerInfo =this.dgvCustomerList.CurrentRow.DataBoundItem as Customer;
+                SelectedCustomerInfo =this.dgvCustomerList.Rows[Convert.ToInt32(this.dgvCustomerList.Tag)].DataBoundItem as Customer;
                 this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)

@@ -128,9 +128,9 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceOperater {
                     return;
                 }
 
-                // Relies on the highlighted row being the ticked one; with MultiSelect off there
-                // is at most one, and its bound item is an InvoiceBook from the loaded list.
-                this.SelectedInvoiceBookInfo = this.dgvInvoiceBookList.SelectedRows[0].DataBoundItem as InvoiceBook;
+                // Tag holds the index of the ticked row, and its bound item is an InvoiceBook
+                // from the loaded list.
+                this.SelectedInvoiceBookInfo = this.dgvInvoiceBookList.Rows[Convert.ToInt32(this.dgvInvoiceBookList.Tag)].DataBoundItem as InvoiceBook;
                 this.SelectedInvoiceBookInfo.IsDefault = true;
                 
                 new InvoiceBookManager().SetDefault(this.SelectedInvoiceBookInfo);

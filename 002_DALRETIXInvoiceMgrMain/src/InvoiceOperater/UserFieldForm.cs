@@ -63,6 +63,13 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceOperater
         /// empty, so Cancel then leaves the list empty.
         /// </summary>
         private UserFieldValue[] UserFieldValueArray { get; set; }
+
+        /// <summary>
+        /// Titles, values and OrderIds of the snapshot entries as passed in, in the same order.
+        /// </summary>
+        private string[] userFieldTextSnapshot;
+        private string[] userFieldValueSnapshot;
+        private int[] userFieldOrderIdSnapshot;
         #endregion
 
         #region 构造函数
@@ -101,9 +108,13 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceOperater
             if (UserFieldValueList != null && UserFieldValueList.Count > 0)
             {
                 // CopyTo copies references, so the snapshot holds the same entry objects and lets
-                // Cancel restore which entries exist and in what order.
+                // Cancel restore which entries exist and in what order; their titles, values and
+                // OrderIds are kept aside so Cancel can restore them too.
                 UserFieldValueArray = new UserFieldValue[UserFieldValueList.Count];
                 UserFieldValueList.CopyTo(UserFieldValueArray, 0);
+                userFieldTextSnapshot = UserFieldValueArray.Select(u => u.FieldText).ToArray();
+                userFieldValueSnapshot = UserFieldValueArray.Select(u => u.FieldValue).ToArray();
+                userFieldOrderIdSnapshot = UserFieldValueArray.Select(u => u.OrderId).ToArray();
             }
             // Runs even for an empty list, leaving the list box empty so the branch below makes
             // the boxes read-only.
@@ -151,8 +162,12 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceOperater
             this.UserFieldValueList.Clear();
             if (UserFieldValueArray != null && UserFieldValueArray.Length > 0)
             {
-                foreach (var item in UserFieldValueArray)
+                for (int k = 0; k < UserFieldValueArray.Length; k++)
                 {
+                    var item = UserFieldValueArray[k];
+                    item.FieldText = userFieldTextSnapshot[k];
+                    item.FieldValue = userFieldValueSnapshot[k];
+                    item.OrderId = userFieldOrderIdSnapshot[k];
                     this.UserFieldValueList.Add(item);
                 }
             }
@@ -183,9 +198,9 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceOperater
                     newFieldValue.FieldText = CreateName("自定义列");
                 }
                 newFieldValue.Id = Common.GuidString;
-                // OrderId is the count before adding, so with two entries the new one gets 2, its
-                // position at the end.
-                newFieldValue.OrderId = this.lstFields.Items.Count;
+                // OrderId is one more than the largest existing OrderId, or 0 for the first entry,
+                // so the new one sorts at the end.
+                newFieldValue.OrderId = this.UserFieldValueList.Count == 0 ? 0 : this.UserFieldValueList.Max(u => u.OrderId) + 1;
                 this.lstFields.Items.Add(newFieldValue.FieldText);
                 // The entry must be in UserFieldValueList before the selection changes on the next
                 // line, because SelectedIndexChanged looks it up by text to fill the boxes.

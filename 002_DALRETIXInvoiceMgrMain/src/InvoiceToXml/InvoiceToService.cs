@@ -2,8 +2,8 @@
  * Produces the XML declaration of purchase invoices and, as a side effect, saves every written
  * invoice as exported. ToXmlString builds a HEAD block from the taxpayer, the current clock and
  * the list size. It then walks the invoice list in order, raising a per-invoice event and calling
- * AppendInvoice, which adds one Record under Records. After each append the invoice is flagged and
- * saved through InvoiceManager before the next one is processed. Both methods share the inherited
+ * AppendInvoice, which adds one Record under Records. The appended invoices are flagged and saved
+ * through InvoiceManager once the whole list has been written. Both methods share the inherited
  * xmlDoc, which receives the finished root at the end.
  */
 using System;
@@ -33,8 +33,8 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceToXml
         #region Functions
         /// <summary>
         /// Call this at most once per instance, because it appends a new root to the inherited
-        /// xmlDoc and XmlDocument rejects a second root element. Invoices are saved while the loop
-        /// runs, so a throw on a later invoice leaves earlier ones already marked exported.
+        /// xmlDoc and XmlDocument rejects a second root element. Invoices are saved after the loop
+        /// completes, so a throw on a later invoice leaves none of them marked exported.
         /// </summary>
         public override string ToXmlString()
         {
@@ -74,6 +74,7 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceToXml
 
                 XmlElement eRecords = xmlDoc.CreateElement("Records");
                 InvoiceManager mgr = new InvoiceManager();
+                List<UniversalInvoice> appendedInvoices = new List<UniversalInvoice>();
                 int index;
                 for (index = 0; index < InvoiceList.Count; index++)
                 {
@@ -84,17 +85,22 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceToXml
                     UniversalInvoice invoiceInfo = InvoiceList[index] as UniversalInvoice;
 
                     // AppendInvoice either returns true or throws, so every appended invoice is
-                    // flagged and saved here.
+                    // collected here and flagged and saved after the loop.
                     if (AppendInvoice(eRecords, invoiceInfo, index))
                     {
-                        invoiceInfo.IsExport = true;
-                        mgr.Modify(invoiceInfo);
+                        appendedInvoices.Add(invoiceInfo);
                     }
                 }
 
                 rootElement.AppendChild(eRecords);
 
                 xmlDoc.AppendChild(rootElement);
+
+                foreach (UniversalInvoice appendedInvoice in appendedInvoices)
+                {
+                    appendedInvoice.IsExport = true;
+                    mgr.Modify(appendedInvoice);
+                }
 
                 return xmlDoc.OuterXml;
             }
@@ -154,7 +160,7 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceToXml
                     // for the related blue invoice, joined by a pipe, so the array must hold at
                     // least two items.
                     string[] invoiceData = new RedInvoiceManager().SelectBlueInvoiceInfo(invoiceInfo.InvoiceId);
-                    eMX.InnerText = string.Format("{0}|{1:d8}", invoiceData[0], invoiceData[1]);
+                    eMX.InnerText = string.Format("{0}|{1}", invoiceData[0], invoiceData[1].PadLeft(8, '0'));
                 }
                 else
                 {

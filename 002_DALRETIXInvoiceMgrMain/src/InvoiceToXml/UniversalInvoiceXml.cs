@@ -278,12 +278,12 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceToXml
                 // <dat:bz>
                 domTemp = xmlDoc.CreateElement("dat:bz", NAMESPACEURI);
                 // For a red invoice the remark is replaced by two values from RedInvoiceManager
-                // joined by a pipe, with the second padded to eight digits when it is an integer
-                // (123 becomes 00000123). Any remark the red invoice has is not written.
+                // joined by a pipe, with the second padded to eight digits (123 becomes 00000123).
+                // Any remark the red invoice has is not written.
                 if (invoiceInfo.IsRed)
                 {
                     var tmp = new RedInvoiceManager().SelectBlueInvoiceInfo(invoiceInfo.InvoiceId);
-                    domTemp.InnerText = string.Format("{0}|{1:d8}", tmp[0], tmp[1]);
+                    domTemp.InnerText = string.Format("{0}|{1}", tmp[0], tmp[1].PadLeft(8, '0'));
                 }
                 else
                 {

@@ -83,7 +83,7 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceToXml
                 // parent of every invoice entry.
                 domBody.AppendChild(domTemp);
 
-                // One manager instance saves the exported flag for every invoice in the loop.
+                // One manager instance saves the exported flag for every invoice in the second loop.
                 InvoiceManager uManager = new InvoiceManager();
 
                 //每张发票
@@ -91,11 +91,13 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceToXml
                 {
                     //追加一张发票到Xml
                     AppendInvoice(domTemp, invoiceInfo);
+                }
+                foreach (Invoice invoiceInfo in InvoiceList)
+                {
                     //修改状态为“已生成Xml”
                     invoiceInfo.IsExport = true;
-                    // The flag is saved for each invoice as soon as its entry is built. If a later
-                    // invoice throws, the earlier ones are already stored as exported even though
-                    // no text is returned.
+                    // The flags are saved only after every entry is built, so an invoice that
+                    // throws leaves none of them stored as exported.
                     uManager.Modify(invoiceInfo);
 
                     //生成一张发票Xml完成

@@ -46,8 +46,8 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceToXml
             XmlElement root = null, element = null;
             string xmlString=null;
 
-            // Any exception ends the export with no string returned, but invoices handled before
-            // the failure have already been saved as exported.
+            // Any exception ends the export with no string returned; invoices are saved as
+            // exported only after every invoice element has been built.
             try
             {
                 root = xmlDoc.CreateElement("dat:fpKgYhFpSjDc", NAMESPACEURI);
@@ -81,9 +81,12 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceToXml
                 //遍历所有的发票，追加为xml的子节点
                 foreach (Invoice item in InvoiceList)
                 {
-                    // The element is built before the invoice is flagged, so an invoice whose
-                    // element throws is never marked exported.
+                    // Every element is built before any invoice is flagged, so a throw while
+                    // building marks no invoice exported.
                     AppendInvoice(element, item);
+                }
+                foreach (Invoice item in InvoiceList)
+                {
                     //导出标记，并修改数据库
                     item.IsExport = true;
                     // A new manager is created for each invoice, so every invoice is written to

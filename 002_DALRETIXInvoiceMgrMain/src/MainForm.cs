@@ -80,7 +80,7 @@ namespace DALRETIX.InvoiceMgr.Main
                 worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bgWorker_RunWorkerCompleted);
                 // DoWork runs on a pool thread. RunWorkerCompleted is raised back on the UI thread
                 // because the worker is started from Load.
-                worker.RunWorkerAsync();
+                worker.RunWorkerAsync(this.LoginUserInfo);
             }
             catch (Exception ex)
             {
@@ -456,30 +456,31 @@ namespace DALRETIX.InvoiceMgr.Main
         #endregion
 
         /// <summary>
-        /// Runs off the UI thread. It touches only LoginUserInfo and services, and passes any new
+        /// Runs off the UI thread. It touches only the user passed in as its argument and services, and passes any new
         /// notice back through e.Result.
         /// </summary>
         private void bgWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {
+                User loginUser = e.Argument as User;
                 #region 如果用户数据还需要上传
                 // The upload runs only while UploadState is false. The stored state is updated
                 // only after a successful upload, so a failed one is retried on the next login.
-                if (!LoginUserInfo.TaxpayerInfo.UploadState)
+                if (!loginUser.TaxpayerInfo.UploadState)
                 {
-                    LoginUserInfo.TaxpayerInfo.UploadState = new TaxpayerSyncService(LoginUserInfo.TaxpayerInfo).Upload();
-                    if (LoginUserInfo.TaxpayerInfo.UploadState)
+                    loginUser.TaxpayerInfo.UploadState = new TaxpayerSyncService(loginUser.TaxpayerInfo).Upload();
+                    if (loginUser.TaxpayerInfo.UploadState)
                     {
                         //更新纳税人报税数据上传状态
-                        new TaxpayerManager().ModifyUploadState(LoginUserInfo.TaxpayerInfo);
+                        new TaxpayerManager().ModifyUploadState(loginUser.TaxpayerInfo);
                     }
                 }
                 #endregion
 
                 #region 如果中心有通知，后台弹出消息提示
                 //数据增量下载
-                int messageId = new MessageManager().SelectLastMessageId(LoginUserInfo.TaxpayerInfo.TaxpayerId);
+                int messageId = new MessageManager().SelectLastMessageId(loginUser.TaxpayerInfo.TaxpayerId);
                 //从云平台下载信息
                 Message message = new TaxpayerSyncService().DownloadMessage(messageId);
                 // With no new notice, e.Result stays null, which sends the completion handler down
@@ -490,7 +491,7 @@ namespace DALRETIX.InvoiceMgr.Main
                 }
                 // The downloaded notice is stamped with the current taxpayer and the local
                 // download time before it goes to the UI thread.
-                message.TaxpayerId = LoginUserInfo.TaxpayerInfo.TaxpayerId;
+                message.TaxpayerId = loginUser.TaxpayerInfo.TaxpayerId;
                 message.DownloadDate = DateTime.Now;
 
                 // Any exception in this method is swallowed by the catch below, so e.Result is

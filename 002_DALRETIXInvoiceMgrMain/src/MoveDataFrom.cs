@@ -160,8 +160,8 @@ namespace DALRETIX.InvoiceMgr.Main
             try
             {
                 // The Get calls below run while this static namespace names the Access layer. The
-                // Move methods run only after it is set to the SQLite layer at the end of this
-                // block, so the order of these assignments and calls matters.
+                // Move methods run only after it is set to the SQLite layer in the finally block
+                // below, so the order of these assignments and calls matters.
                 Common.DALNAMESPACE = "DALRETIX.InvoiceMgr.Data.Access";
                 GetUsers();
                 GetCustomers();
@@ -170,11 +170,14 @@ namespace DALRETIX.InvoiceMgr.Main
                 GetUserFields();
                 GetInvoices();
                 GetRedInvoices();
-                Common.DALNAMESPACE = "DALRETIX.InvoiceMgr.Data.Sqlite";
             }
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                Common.DALNAMESPACE = "DALRETIX.InvoiceMgr.Data.Sqlite";
             }
         }
         #endregion

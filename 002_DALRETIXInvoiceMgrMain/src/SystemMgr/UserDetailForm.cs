@@ -83,8 +83,8 @@ namespace DALRETIX.InvoiceMgr.Main.SystemMgr
                 this.txtUserName.Text = UserInfo.UserName;
                 this.cmbUserRole.SelectedIndex = UserInfo.RoleId;
                 this.txtRemark.Text = UserInfo.Remark;
-                // The role can only be changed when the edited user already has RoleId 1.
-                this.cmbUserRole.Enabled = (UserInfo.RoleId == 1);
+                // The role can only be changed when the signed-in user has RoleId 1.
+                this.cmbUserRole.Enabled = (this.LoginUserInfo.RoleId == 1);
             }
         }
 

@@ -114,7 +114,7 @@ namespace DALRETIX.InvoiceMgr.Main.SystemMgr
                     // Only the visible cells are updated here; the grid is not rebound.
                     this.dgvUserList.CurrentRow.Cells["colLoginId"].Value = userDetailForm.UserInfo.LoginId;
                     this.dgvUserList.CurrentRow.Cells["colUserName"].Value = userDetailForm.UserInfo.UserName;
-                    this.dgvUserList.CurrentRow.Cells["colRoleName"].Value = userDetailForm.UserInfo.RoleId == 0 ? "普通用户" : "管理员";
+                    this.dgvUserList.CurrentRow.Cells["colRoleName"].Value = userDetailForm.UserInfo.RoleId == 0 ? "普通用户" : "系统管理员";
                 }
             }
         }

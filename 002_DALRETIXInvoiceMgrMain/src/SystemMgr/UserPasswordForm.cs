@@ -97,6 +97,7 @@ namespace DALRETIX.InvoiceMgr.Main.SystemMgr
         /// </summary>
         protected override void OkButtonClick()
         {
+            string oldPwd = UserInfo.LoginPwd;
             try
             {
                 UserInfo.LoginPwd = txtNewPwd.Text.Trim();
@@ -106,6 +107,7 @@ namespace DALRETIX.InvoiceMgr.Main.SystemMgr
             }
             catch
             {
+                UserInfo.LoginPwd = oldPwd;
                 MessageBox.Show(this, "保存用户密码失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

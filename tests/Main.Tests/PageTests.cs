@@ -196,8 +196,12 @@ namespace Main.Tests
         }
 
         [Fact]
-        public void InvoiceList_DetailLinkOfAFoundInvoiceShowsItsText()
+        public void InvoiceList_WarnsWithoutInvoiceTypes_DetailLinkOfAFoundInvoiceShowsItsText()
         {
+            Form empty = Host(new UcInvoiceList(user));
+            Ui.Answer(() => Ui.Click(empty, "btnSearch"), Ui.Ok);
+            empty.Close();
+
             InvoiceBook book = Ui.NewBook(user, "21330", "001");
             NewInvoice(book, DateTime.Now, 1);
             UcInvoiceList page = new UcInvoiceList(user);

@@ -142,6 +142,11 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
                     MessageBox.Show(this, "查询的开票开始时间不能大于结束时间", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
+                if (cmbInvoiceType.SelectedItem as DALRETIX.InvoiceMgr.Model.InvoiceType == null)
+                {
+                    MessageBox.Show(this, "请选择发票类型", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 // Turning off automatic columns keeps only the designer columns, which the
                 // handlers locate by name and by position.
                 dgvInvoiceList.AutoGenerateColumns = false;

@@ -296,6 +296,7 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
             txt.ShortcutsEnabled = true;
             txt.KeyPress -= new KeyPressEventHandler(txtInput_KeyPress);
             txt.TextChanged -= new EventHandler(txtInput_TextChanged);
+            txt.Leave -= new EventHandler(txtInput_Leave);
         }
 
         #endregion

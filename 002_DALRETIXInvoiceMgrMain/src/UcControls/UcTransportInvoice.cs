@@ -524,7 +524,7 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
                 tempInvoice.MachinePrintCode = tempInvoice.MachinePrintNo = tempInvoice.MachineNo = string.Empty;
                 tempInvoice.TotalMoney = Convert.ToDouble(lblTotalMoney.Text.Trim());
                 tempInvoice.IsRed = true;
-                tempInvoice.IsUpload = this.InvoiceInfo.IsExport = this.InvoiceInfo.IsHandInvoice = false;
+                tempInvoice.IsUpload = tempInvoice.IsExport = tempInvoice.IsHandInvoice = false;
 
                 RedInvoice redInvoiceInfo = new RedInvoice();
                 redInvoiceInfo.Id = Common.GuidString;

@@ -111,7 +111,7 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
             this.txtCustomerAddress.MaxLength = 50;
             this.txtCustomerAddress.Multiline = true;
             this.txtCustomerAddress.Name = "txtCustomerAddress";
-            this.txtCustomerAddress.Size = new System.Drawing.Size(703, 33);
+            this.txtCustomerAddress.Size = new System.Drawing.Size(400, 33);
             this.txtCustomerAddress.TabIndex = 4;
             // 
             // txtCustomerTel

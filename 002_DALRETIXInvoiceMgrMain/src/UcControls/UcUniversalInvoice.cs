@@ -321,6 +321,7 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
             _txtEdit.ShortcutsEnabled = false;
             _txtEdit.KeyPress += new KeyPressEventHandler(txtInput_KeyPress);
             _txtEdit.TextChanged += new EventHandler(txtInput_TextChanged);
+            _txtEdit.Leave -= new EventHandler(txtInput_Leave);
             _txtEdit.Leave += new EventHandler(txtInput_Leave);
         }
 
@@ -992,7 +993,7 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
                         productInfo.ProductName = row.Cells["colProductName"].Value.ToString();
                         productInfo.Specification = row.Cells["colSpecification"].Value == null ? "" : row.Cells["colSpecification"].Value.ToString();
                         productInfo.ProductUnit = row.Cells["colProductUnit"].Value == null ? "" : row.Cells["colProductUnit"].Value.ToString();
-                        productInfo.ProductNum = row.Cells["colProductNum"].Value == null ? 0 : Convert.ToDouble(row.Cells["colProductNum"].Value);
+                        productInfo.ProductNum = row.Cells["colProductNum"].Value == null || string.IsNullOrEmpty(row.Cells["colProductNum"].Value.ToString()) ? 0 : Convert.ToDouble(row.Cells["colProductNum"].Value);
                         productInfo.Price = row.Cells["colPrice"].Value == null || string.IsNullOrEmpty(row.Cells["colPrice"].Value.ToString()) ? 0 : Convert.ToDouble(row.Cells["colPrice"].Value);
                         productInfo.Money = Convert.ToDouble(row.Cells["colMoney"].Value);
                         universalInvoiceInfo.ProductList.Add(productInfo);

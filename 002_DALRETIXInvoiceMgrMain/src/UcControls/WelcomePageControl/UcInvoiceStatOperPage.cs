@@ -51,7 +51,7 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls.WelcomePageControl
                         break;
                 }
                 ucBaseControl.Dock = DockStyle.Fill;
-                ucBaseControl.Disposed += new EventHandler(ucBaseControl_Disposed);
+                ucBaseControl.Disposed += (o, args) => ucBaseControl_Disposed(sender, args);
                 // The view is added to the parent rather than to this page, so it fills the same
                 // area as the page. BringToFront then draws it above the page and its siblings.
                 this.Parent.Controls.Add(ucBaseControl);

@@ -81,6 +81,7 @@ namespace DALRETIX.InvoiceMgr.Main.UserControls
             // number and today's date. Select and DumpInvoice later overwrite these in
             // BindInvoiceInfo.
             FormControlInit();
+            Disposed += delegate { Microsoft.Win32.SystemEvents.TimeChanged -= SystemEvents_TimeChanged; };
 
             switch (InvoiceOperMode)
             {

@@ -199,7 +199,7 @@ namespace DALRETIX.InvoiceMgr.Data.Access
         {
             try
             {
-                string cmdText = "select * from [BasicData] where [DataMode] = ? and [TaxpayerId] = ? and [IsDefault] = 1";
+                string cmdText = "select * from [BasicData] where [DataMode] = ? and [TaxpayerId] = ? and [IsDefault] <> 0";
                 OleDbParameter[] parameters =
                 {
                     new OleDbParameter("?",(int)basicDataMode),

@@ -114,7 +114,6 @@ namespace DALRETIX.InvoiceMgr.Data.Access
                     trans.Commit();
                 }
             }
-            catch { }
             finally
             {
                 DisposeTransaction();
@@ -267,21 +266,22 @@ namespace DALRETIX.InvoiceMgr.Data.Access
 
         public static float CompactAccessDB()
         {
+            object jro = null;
             try
             {
                 CloseConnection();
                 string dbFullPath = string.Format("{0}Invoice.db", Common.DocumentFullPath);
                 string dbTmpFullPath = string.Format("{0}Invoice.db", Common.TmpFullPath);
-                FileStream stream = new FileStream(dbFullPath, FileMode.Open, FileAccess.Read);
-                long oldDbLen = stream.Length;
-                stream.Close();
-                object jro = Activator.CreateInstance(Type.GetTypeFromProgID("JRO.JetEngine"));
+                long oldDbLen;
+                using (FileStream stream = new FileStream(dbFullPath, FileMode.Open, FileAccess.Read))
+                    oldDbLen = stream.Length;
+                jro = Activator.CreateInstance(Type.GetTypeFromProgID("JRO.JetEngine"));
                 object[] param = new object[] { ConnectionString, string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Jet OLEDB:Engine Type=5;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER;", dbTmpFullPath) };
                 jro.GetType().InvokeMember("CompactDatabase", System.Reflection.BindingFlags.InvokeMethod, null, jro, param);
-                stream = new FileStream(dbTmpFullPath, FileMode.Open, FileAccess.Read);
-                long newDbLen = stream.Length;
-                stream.Close();
-                float lenBf = (oldDbLen - newDbLen) / 1024 / 1024;
+                long newDbLen;
+                using (FileStream stream = new FileStream(dbTmpFullPath, FileMode.Open, FileAccess.Read))
+                    newDbLen = stream.Length;
+                float lenBf = (oldDbLen - newDbLen) / 1024f / 1024f;
                 System.IO.File.Delete(dbFullPath);
                 System.IO.File.Move(dbTmpFullPath, dbFullPath);
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(jro);
@@ -291,6 +291,11 @@ namespace DALRETIX.InvoiceMgr.Data.Access
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                if (jro != null)
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(jro);
             }
         }
 

@@ -114,9 +114,6 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
                     trans.Commit();
                 }
             }
-            catch
-            {
-            }
             finally
             {
                 DisposeTransaction(); 
@@ -275,7 +272,7 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
                 long dbLen = fs.Length;
                 fs.Close();
 
-                float result = (sourceLen - dbLen) / 1024 / 1024;
+                float result = (sourceLen - dbLen) / 1024f / 1024f;
 
                return result;
             }

@@ -438,10 +438,12 @@ namespace DALRETIX.InvoiceMgr.Main
                 foreach (InvoiceBook invoiceBook in invoiceBookList)
                 {
                     // Uses the same pattern for invoice types: each distinct InvoiceTypeInfo is
-                    // inserted before the first book that refers to it.
+                    // inserted before the first book that refers to it. A type with no book comes
+                    // with an empty BookId, and only its type is moved.
                     if (!invoiceTypeManager.Exists(invoiceBook.InvoiceTypeInfo))
                         invoiceTypeManager.Insert(invoiceBook.InvoiceTypeInfo);
-                    invoiceBookManager.Insert(invoiceBook);
+                    if (invoiceBook.BookId != "")
+                        invoiceBookManager.Insert(invoiceBook);
                     //显示进度条
                     bgWorker.ReportProgress(1);
                 }

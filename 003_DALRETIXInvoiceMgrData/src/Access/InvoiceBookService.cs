@@ -15,9 +15,9 @@ namespace DALRETIX.InvoiceMgr.Data.Access
         {
             try
             {
-                string sql = string.Format(@"insert into [InvoiceBook]([BookId],[BookName],[InvoiceTypeId],[CatagoryCode],[StartNo],
+                string sql = string.Format(System.Globalization.CultureInfo.InvariantCulture, @"insert into [InvoiceBook]([BookId],[BookName],[InvoiceTypeId],[CatagoryCode],[StartNo],
                                             [EndNo],[NextNo],[IsDefault],[IsFinished],[CollarVotesTime]) values(?,?,?,?,?,?,?,?,?,
-                                            #{0}#)", invoiceBookInfo.CollarVotesTime);
+                                            #{0:yyyy-MM-dd HH:mm:ss}#)", invoiceBookInfo.CollarVotesTime);
                 OleDbParameter[] paras = new OleDbParameter[]
                 {
                     new OleDbParameter("?",invoiceBookInfo.BookId),
@@ -120,10 +120,12 @@ namespace DALRETIX.InvoiceMgr.Data.Access
             try
             {
                 string sql = @"select count(*) from [InvoiceBook] b inner join [InvoiceType] i on i.[TypeId] = b.[InvoiceTypeId] 
-                            where ((? between [StartNo] and [EndNo]) or (? between [StartNo] and [EndNo])) and i.[TypeCode] = ? 
+                            where ((? between [StartNo] and [EndNo]) or (? between [StartNo] and [EndNo]) or ([StartNo] between ? and ?)) and i.[TypeCode] = ? 
                             and [CatagoryCode] = ? and i.[TaxpayerId] = ? and [State] = true and [BookId] <> ?";
                 OleDbParameter[] paras = new OleDbParameter[]
                 {
+                    new OleDbParameter("?",invoiceBookInfo.StartNo),
+                    new OleDbParameter("?",invoiceBookInfo.EndNo),
                     new OleDbParameter("?",invoiceBookInfo.StartNo),
                     new OleDbParameter("?",invoiceBookInfo.EndNo),
                     new OleDbParameter("?",invoiceBookInfo.InvoiceTypeInfo.TypeCode),
@@ -212,7 +214,7 @@ namespace DALRETIX.InvoiceMgr.Data.Access
                                 [IsFinished],[CollarVotesTime],b.[State],[TypeId],[TypeName],[TypeCode],
                                 [InSystemCode],[MaxItem],[IsExportService],[Remark],[TaxpayerId] from [InvoiceType] i 
                                 left join [InvoiceBook] b on i.[TypeId] = b.[InvoiceTypeId]";
-                return GetInvoiceListFromDataTable(DbHelper.ExecuteDataTable(sql, null));
+                return GetDefaultInvoiceBookFromDataTable(DbHelper.ExecuteDataTable(sql, null));
             }
             catch (Exception ex)
             {

@@ -415,6 +415,7 @@ namespace DALRETIX.InvoiceMgr.Data.Access
                         arrayCount = new int[3];
                         monthAllInvoiceCount.Add(key, arrayCount);
                     }
+                    arrayCount = monthAllInvoiceCount[key];
 
                     if ((InvoiceStateMode)Enum.Parse(typeof(InvoiceStateMode), row["InvoiceState"].ToString()) == InvoiceStateMode.Normal)
                     {

@@ -278,6 +278,7 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
                         info = new int[3];
                         dicInvoices.Add(strYearMonth, info);
                     }
+                    info = dicInvoices[strYearMonth];
 
                     if ((InvoiceStateMode)Enum.Parse(typeof(InvoiceStateMode), row["InvoiceState"].ToString()) == InvoiceStateMode.Normal)
                     {

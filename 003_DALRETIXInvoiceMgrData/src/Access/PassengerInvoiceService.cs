@@ -21,7 +21,7 @@ namespace DALRETIX.InvoiceMgr.Data.Access
             try
             {
                 string sqlString = @"insert into [PassengerInvoices]([Id],[InvoiceId],[DepartureStation],[DestinationStation],[GuidePrice],
-                            [Price],[TicketType],[TravelTime],[DrivingTime],[SeatNo],[Wicket],[CarNo],[BarcodeMode]) values(?,?,?,?,?,?,?,?,?,?,?,?,?)";
+                            [Price],[TicketType],[TravelTime],[DrivingTime],[SeatNo],[Wicket],[CarNo],[BarcodeMode],[FuelSurcharge],[ExecuPrice],[CarType]) values(?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
                 OleDbParameter travelTimeParameter = new OleDbParameter("?", OleDbType.Date);
                 travelTimeParameter.Value = passengerInvoiceInfo.TravelTime;
                 OleDbParameter[] sqlParameters = { new OleDbParameter("?", passengerInvoiceInfo.Id),
@@ -36,7 +36,10 @@ namespace DALRETIX.InvoiceMgr.Data.Access
                                                    new OleDbParameter("?", passengerInvoiceInfo.SeatNo),
                                                    new OleDbParameter("?", passengerInvoiceInfo.Wicket),
                                                    new OleDbParameter("?", passengerInvoiceInfo.CarNo),
-                                                   new OleDbParameter("?", (int)passengerInvoiceInfo.BarcodeMode)};
+                                                   new OleDbParameter("?", (int)passengerInvoiceInfo.BarcodeMode),
+                                                   new OleDbParameter("?", passengerInvoiceInfo.FuelSurcharge),
+                                                   new OleDbParameter("?", passengerInvoiceInfo.ExecuPrice),
+                                                   new OleDbParameter("?", (object)passengerInvoiceInfo.CarType ?? DBNull.Value)};
                 DbHelper.ExecuteNonQuery(sqlString, sqlParameters);
             }
             catch (Exception err)

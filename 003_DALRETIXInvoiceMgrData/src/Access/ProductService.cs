@@ -56,8 +56,8 @@ namespace DALRETIX.InvoiceMgr.Data.Access
 
                 OleDbParameter[] prams = new OleDbParameter[] {
                     new OleDbParameter("?",productInfo.ProductName),
-                    new OleDbParameter("?",productInfo.Specification),
-                    new OleDbParameter("?",productInfo.ProductUnit),
+                    new OleDbParameter("?",string.IsNullOrEmpty(productInfo.Specification) ? "" : productInfo.Specification),
+                    new OleDbParameter("?",string.IsNullOrEmpty(productInfo.ProductUnit) ? "" : productInfo.ProductUnit),
                     new OleDbParameter("?",productInfo.Price),
                     new OleDbParameter("?",productInfo.State),
                     new OleDbParameter("?",productInfo.ProductId)
@@ -104,7 +104,7 @@ namespace DALRETIX.InvoiceMgr.Data.Access
 
                 OleDbParameter[] prams = new OleDbParameter[] {
                     new OleDbParameter("?", productInfo.ProductName),
-                    new OleDbParameter("?", productInfo.Specification),
+                    new OleDbParameter("?", string.IsNullOrEmpty(productInfo.Specification) ? "" : productInfo.Specification),
                     new OleDbParameter("?", productInfo.TaxpayerId)
                 };
 

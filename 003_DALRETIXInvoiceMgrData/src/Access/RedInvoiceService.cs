@@ -123,17 +123,31 @@ namespace DALRETIX.InvoiceMgr.Data.Access
         /// <returns>红票信息。</returns>
         public RedInvoice SelectRedInvoice(string invoiceId)
         {
+            OleDbDataReader reader = null;
+
             try
             {
                 string cmdText = "select * from [RedInvoices] where [InvoiceId] = ?";
 
                 OleDbParameter pram = new OleDbParameter("?", invoiceId);
 
-                return GetRedInvoiceFormDataReader(DbHelper.ExecuteDataReader(cmdText, pram));
+                reader = DbHelper.ExecuteDataReader(cmdText, pram);
+
+                return GetRedInvoiceFormDataReader(reader);
             }
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                if (reader != null)
+                {
+                    reader.Close();
+                }
+
+                // Close the database connection.
+                DbHelper.CloseConnection();
             }
         }
 

@@ -76,7 +76,7 @@ namespace DALRETIX.InvoiceMgr.Data.Access
             try
             {
                 string sqlStr = @"select * from [UserColumnsValue]";
-                return GetUserFieldValueListFromDataTable(DbHelper.ExecuteDataTable(sqlStr, null));
+                return GetUserFieldValueListFromDataTable(DbHelper.ExecuteDataTable(sqlStr, null), true);
             }
             catch (Exception ex)
             {
@@ -89,7 +89,7 @@ namespace DALRETIX.InvoiceMgr.Data.Access
         /// </summary>
         /// <param name="dt">数据集对象</param>
         /// <returns>用户列数据集合</returns>
-        private Dictionary<string, UserColumnValue> GetUserFieldValueListFromDataTable(DataTable dt)
+        private Dictionary<string, UserColumnValue> GetUserFieldValueListFromDataTable(DataTable dt, bool keyedByInvoice = false)
         {
             try
             {
@@ -103,7 +103,9 @@ namespace DALRETIX.InvoiceMgr.Data.Access
                     userColumnValueInfo.FieldValue = dr["ColumnValue"].ToString();
                     userColumnValueInfo.OrderId = Convert.ToInt32(dr["OrderId"]);
                     userColumnValueInfo.RowIndex = Convert.ToInt32(dr["RowIndex"]);
-                    userColumnValueList.Add(string.Format("{0}_{1}", userColumnValueInfo.RowIndex, userColumnValueInfo.OrderId), userColumnValueInfo);
+                    // Row index and order id repeat across invoices, so a list of many invoices
+                    // puts the invoice id first.
+                    userColumnValueList.Add(string.Format(keyedByInvoice ? "{2}_{0}_{1}" : "{0}_{1}", userColumnValueInfo.RowIndex, userColumnValueInfo.OrderId, userColumnValueInfo.InvoiceId), userColumnValueInfo);
                 }
                 return userColumnValueList;
             }

@@ -53,14 +53,14 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
         {
             try
             {
-                return GetUserFieldValueListFromDataTable(DbHelper.ExecuteDataTable("select * from [UserColumnsValue]", null));
+                return GetUserFieldValueListFromDataTable(DbHelper.ExecuteDataTable("select * from [UserColumnsValue]", null), true);
             }
             catch (Exception ex)
             {
                 throw ex;
             }
         }
-        private Dictionary<string, UserColumnValue> GetUserFieldValueListFromDataTable(DataTable dt)
+        private Dictionary<string, UserColumnValue> GetUserFieldValueListFromDataTable(DataTable dt, bool keyedByInvoice = false)
         {
             try
             {
@@ -77,7 +77,9 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
                     userColumnValueInfo.OrderId = Convert.ToInt32(dr["OrderId"]);
                     userColumnValueInfo.RowIndex = Convert.ToInt32(dr["RowIndex"]);
 
-                    userColumnValueInfos.Add(string.Format("{0}_{1}", userColumnValueInfo.RowIndex, userColumnValueInfo.OrderId), userColumnValueInfo);
+                    // Row index and order id repeat across invoices, so a list of many invoices
+                    // puts the invoice id first.
+                    userColumnValueInfos.Add(string.Format(keyedByInvoice ? "{2}_{0}_{1}" : "{0}_{1}", userColumnValueInfo.RowIndex, userColumnValueInfo.OrderId, userColumnValueInfo.InvoiceId), userColumnValueInfo);
                 }
                 return userColumnValueInfos;
             }

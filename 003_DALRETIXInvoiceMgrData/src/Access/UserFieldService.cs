@@ -181,6 +181,7 @@ namespace DALRETIX.InvoiceMgr.Data.Access
                     userFieldInfo.FieldMode = (UserFieldMode)Enum.Parse(typeof(UserFieldMode), reader["FieldMode"].ToString());
                     userFieldInfo.State = Convert.ToBoolean(reader["State"]);
                     userFieldInfo.OrderId = Convert.ToInt32(reader["OrderId"]);
+                    userFieldInfo.TaxpayerId = reader["TaxpayerId"].ToString();
                 }
                 return userFieldInfo;
             }
@@ -207,6 +208,7 @@ namespace DALRETIX.InvoiceMgr.Data.Access
                 userFieldInfo.FieldMode = (UserFieldMode)Enum.Parse(typeof(UserFieldMode), row["FieldMode"].ToString());
                 userFieldInfo.State = Convert.ToBoolean(row["State"]);
                 userFieldInfo.OrderId = Convert.ToInt32(row["OrderId"]);
+                userFieldInfo.TaxpayerId = row["TaxpayerId"].ToString();
                 userFieldInfoList.Add(userFieldInfo);
             }
             return userFieldInfoList;

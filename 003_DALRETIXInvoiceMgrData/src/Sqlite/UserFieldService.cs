@@ -172,6 +172,7 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
                     userFieldInfo.FieldMode = (UserFieldMode)Enum.Parse(typeof(UserFieldMode), reader["FieldMode"].ToString());
                     userFieldInfo.State = Convert.ToBoolean(reader["State"]);
                     userFieldInfo.OrderId = Convert.ToInt32(reader["OrderId"]);
+                    userFieldInfo.TaxpayerId = reader["TaxpayerId"].ToString();
                 }
                 return userFieldInfo;
             }
@@ -198,6 +199,7 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
                 userFieldInfo.FieldMode = (UserFieldMode)Enum.Parse(typeof(UserFieldMode), dr["FieldMode"].ToString());
                 userFieldInfo.State = Convert.ToBoolean(dr["State"]);
                 userFieldInfo.OrderId = Convert.ToInt32(dr["OrderId"]);
+                userFieldInfo.TaxpayerId = dr["TaxpayerId"].ToString();
                 userFieldList.Add(userFieldInfo);
             }
             return userFieldList;

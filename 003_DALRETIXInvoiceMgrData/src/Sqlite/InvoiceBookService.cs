@@ -116,7 +116,7 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
             try
             {
                 string sql = @"select count(*) from [InvoiceBook] b inner join [InvoiceType] i on i.[TypeId] = b.[InvoiceTypeId] 
-                            where ((@StartNo between [StartNo] and [EndNo]) or (@EndNo between [StartNo] and [EndNo])) and i.[TypeCode] = @TypeCode 
+                            where ((@StartNo between [StartNo] and [EndNo]) or (@EndNo between [StartNo] and [EndNo]) or ([StartNo] between @StartNo and @EndNo)) and i.[TypeCode] = @TypeCode 
                             and [CatagoryCode] = @CatagoryCode and i.[TaxpayerId] = @TaxpayerId and [State] = 1 and [BookId] <> @BookId";
                 SQLiteParameter[] cmdParms ={
 					new SQLiteParameter("@StartNo", invoiceBookInfo.StartNo),

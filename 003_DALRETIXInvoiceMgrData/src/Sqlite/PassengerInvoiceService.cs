@@ -16,9 +16,9 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
             try
             {
                 string strSql = @"insert into [PassengerInvoices]([Id],[InvoiceId],[DepartureStation],[DestinationStation],[GuidePrice],
-                            [Price],[TicketType],[TravelTime],[DrivingTime],[SeatNo],[Wicket],[CarNo],[BarcodeMode]) values(@Id,
+                            [Price],[TicketType],[TravelTime],[DrivingTime],[SeatNo],[Wicket],[CarNo],[BarcodeMode],[FuelSurcharge],[ExecuPrice],[CarType]) values(@Id,
                             @InvoiceId,@DepartureStation,@DestinationStation,@GuidePrice,@Price,@TicketType,@TravelTime,@DrivingTime,
-                            @SeatNo,@Wicket,@CarNo,@BarcodeMode)";
+                            @SeatNo,@Wicket,@CarNo,@BarcodeMode,@FuelSurcharge,@ExecuPrice,@CarType)";
 
                 SQLiteParameter[] parameters = 
 					{
@@ -34,7 +34,10 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
 						new SQLiteParameter("@SeatNo", passengerInvoiceInfo.SeatNo),
 						new SQLiteParameter("@Wicket", passengerInvoiceInfo.Wicket),
 						new SQLiteParameter("@CarNo", passengerInvoiceInfo.CarNo),
-                        new SQLiteParameter("@BarcodeMode",(int)passengerInvoiceInfo.BarcodeMode)
+                        new SQLiteParameter("@BarcodeMode",(int)passengerInvoiceInfo.BarcodeMode),
+                        new SQLiteParameter("@FuelSurcharge", passengerInvoiceInfo.FuelSurcharge),
+                        new SQLiteParameter("@ExecuPrice", passengerInvoiceInfo.ExecuPrice),
+                        new SQLiteParameter("@CarType", passengerInvoiceInfo.CarType)
 					};
 
                 DbHelper.ExecuteNonQuery(strSql, parameters);

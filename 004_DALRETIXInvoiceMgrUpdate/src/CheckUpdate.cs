@@ -20,8 +20,11 @@ namespace DALRETIX.InvoiceMgr.Update
             try
             {
                 WebRequest webReq = WebRequest.Create(url);
-                WebClient myWebClient = new WebClient();
-                string resultPackage = myWebClient.DownloadString(url);
+                string resultPackage;
+                using (WebClient myWebClient = new WebClient())
+                {
+                    resultPackage = myWebClient.DownloadString(url);
+                }
 
                 if (string.IsNullOrEmpty(resultPackage))
                 {

@@ -199,25 +199,29 @@ namespace DALRETIX.InvoiceMgr.Controls
         }
         private void lblText_Click(object sender, EventArgs e)
         {
+            MouseEventArgs me;
             try
             {
                 // Mouse clicks on the label carry MouseEventArgs; only left-button ones are
-                // forwarded, and other argument types end in the empty catch.
-                if (((MouseEventArgs)e).Button != MouseButtons.Left) return;
-                this.PerformClick((MouseEventArgs)e);
+                // forwarded, and other argument types end in the catch.
+                me = (MouseEventArgs)e;
+                if (me.Button != MouseButtons.Left) return;
             }
-            catch { }
+            catch { return; }
+            this.PerformClick(me);
         }
         private void lblText_DoubleClick(object sender, EventArgs e)
         {
+            MouseEventArgs me;
             try
             {
-                if (((MouseEventArgs)e).Button != MouseButtons.Left) return;
-                // A double-click on the label becomes a click through PerformClick, so it raises
-                // Click rather than DoubleClick.
-                this.PerformClick((MouseEventArgs)e);
+                me = (MouseEventArgs)e;
+                if (me.Button != MouseButtons.Left) return;
             }
-            catch { }
+            catch { return; }
+            // A double-click on the label becomes a click through PerformClick, so it raises
+            // Click rather than DoubleClick.
+            this.PerformClick(me);
         }
 
         #endregion

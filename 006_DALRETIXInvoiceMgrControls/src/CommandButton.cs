@@ -54,6 +54,15 @@ namespace DALRETIX.InvoiceMgr.Controls
             this.ResumeLayout(false);
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
 
         public CommandButton()
         {
@@ -268,7 +277,7 @@ namespace DALRETIX.InvoiceMgr.Controls
             try
             {
                 // The cast expects mouse-raised clicks; EventArgs of any other type throw here and
-                // the empty catch drops the click. The keyboard paths below call base.OnClick
+                // the catch drops the click. The keyboard paths below call base.OnClick
                 // directly, so they never pass through this check.
                 if (((MouseEventArgs)e).Button != MouseButtons.Left) return;
 
@@ -279,7 +288,7 @@ namespace DALRETIX.InvoiceMgr.Controls
                     this.BackgroundImage = FocusImage;
                 }
             }
-            catch { }
+            catch { if (e is MouseEventArgs) throw; }
         }
 
         protected override void OnDoubleClick(EventArgs e)
@@ -295,7 +304,7 @@ namespace DALRETIX.InvoiceMgr.Controls
                     this.BackgroundImage = FocusImage;
                 }
             }
-            catch { }
+            catch { if (e is MouseEventArgs) throw; }
         }
 
         protected override void OnKeyUp(KeyEventArgs e)

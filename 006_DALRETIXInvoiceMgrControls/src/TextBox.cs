@@ -2,7 +2,7 @@
  * Extends the DotNetBar text box with an input mode that filters each keystroke. String mode
  * allows anything, paste included. Integer and OnlyNumber accept digits only; Double accepts
  * digits, one dot and a leading minus within Precision. Integer and Double also reject keys whose
- * resulting value falls outside MinValue and MaxValue, and OnlyHalf passes each typed character
+ * resulting value exceeds MaxValue or falls below a negative MinValue, and OnlyHalf passes each typed character
  * through Ime. Outside String mode, paste is blocked three ways: disabled shortcuts, filtered
  * control characters and a dropped WM_PASTE message. On leave, blank text takes NullValue and
  * Double text is reformatted to Precision places.
@@ -168,7 +168,7 @@ namespace DALRETIX.InvoiceMgr.Controls
                                 // MinValue and MaxValue both default to 0, so until they are set
                                 // every digit but 0 is refused. Example: text "12", caret at the
                                 // end, pressing 3 gives 123, which is refused if MaxValue is 100.
-                                if (dlv > this.MaxValue || dlv < this.MinValue)
+                                if (dlv > this.MaxValue || dlv < Math.Min(this.MinValue, 0))
                                 {
                                     e.Handled = true; return;
                                 }
@@ -236,7 +236,7 @@ namespace DALRETIX.InvoiceMgr.Controls
                             // which is within range.
                             double dlv = GetAfterKeyPressValue(value, c);
 
-                            if (dlv > this.MaxValue || dlv < this.MinValue) { e.Handled = true; }
+                            if (dlv > this.MaxValue || dlv < Math.Min(this.MinValue, 0)) { e.Handled = true; }
 
                             e.KeyChar = c;
                         }
@@ -302,7 +302,11 @@ namespace DALRETIX.InvoiceMgr.Controls
             }
 
             if (this.InputMode == InputMode.Double)
-                this.Text = Ime.DoubleFormat(this.DoubleValue, this.Precision);
+            {
+                double dv;
+                double.TryParse(this.Text.Trim(), out dv);
+                this.Text = Ime.DoubleFormat(dv, this.Precision);
+            }
 
         }
         #endregion

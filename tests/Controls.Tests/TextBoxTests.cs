@@ -23,6 +23,11 @@ namespace DALRETIX.InvoiceMgr.Controls.Tests
                     WndProc(ref m);
                 }
             }
+
+            public void LeaveBox()
+            {
+                OnLeave(EventArgs.Empty);
+            }
         }
 
         [Fact]
@@ -32,9 +37,10 @@ namespace DALRETIX.InvoiceMgr.Controls.Tests
             KeyedTextBox count = new KeyedTextBox { InputMode = InputMode.Integer, MinValue = 0, MaxValue = 100, Top = 30 };
             KeyedTextBox half = new KeyedTextBox { InputMode = InputMode.OnlyHalf, Top = 60 };
             KeyedTextBox digits = new KeyedTextBox { InputMode = InputMode.Digit, Top = 90 };     //发票号码等：数字
+            KeyedTextBox offset = new KeyedTextBox { InputMode = InputMode.Double, Precision = 2, MinValue = -10, MaxValue = 10, Top = 120 };   //打印偏移
             using (Form form = new Form())
             {
-                form.Controls.AddRange(new Control[] { money, count, half, digits });
+                form.Controls.AddRange(new Control[] { money, count, half, digits, offset });
                 form.Show();
 
                 // letters, a fourth digit past 1000, a third decimal and a minus under MinValue 0 are refused; a full-width digit is taken
@@ -45,8 +51,11 @@ namespace DALRETIX.InvoiceMgr.Controls.Tests
                 half.Type("ＡＢ１　c");
                 // the names the screens set join the filtered modes: letters, a dot and a minus are refused
                 digits.Type("0a1.2-3");
+                // a lone minus under a negative MinValue is left as zero
+                offset.Type("-");
+                offset.LeaveBox();
 
-                Assert.Equal(new[] { "123.56", "50", "AB1 c", "0123" }, new[] { money.Text, count.Text, half.Text, digits.Text });
+                Assert.Equal(new[] { "123.56", "50", "AB1 c", "0123", "0.00" }, new[] { money.Text, count.Text, half.Text, digits.Text, offset.Text });
             }
         }
     }

@@ -245,12 +245,15 @@ namespace DALRETIX.InvoiceMgr.Logic
                 taxpayerNode = xml.SelectSingleNode("LoginUsers/Users");
                 ll_TaxpayerNode = taxpayerNode.SelectSingleNode(string.Format("TaxpayerNo_{0}", oldTaxpayerNo));
                 XmlNode newUserNode = xml.CreateNode(XmlNodeType.Element, string.Format("TaxpayerNo_{0}", taxpayerInfo.RegistryNo), null);
-                while (ll_TaxpayerNode.HasChildNodes)
+                if (ll_TaxpayerNode != null)
                 {
-                    newUserNode.AppendChild(ll_TaxpayerNode.FirstChild);
+                    while (ll_TaxpayerNode.HasChildNodes)
+                    {
+                        newUserNode.AppendChild(ll_TaxpayerNode.FirstChild);
+                    }
+                    taxpayerNode.InsertBefore(newUserNode, ll_TaxpayerNode);
+                    taxpayerNode.RemoveChild(ll_TaxpayerNode);
                 }
-                taxpayerNode.InsertBefore(newUserNode, ll_TaxpayerNode);
-                taxpayerNode.RemoveChild(ll_TaxpayerNode);
                 Compress.CompressStringToFile(LoginConfigFileFullPath, xml.OuterXml, Encoding.UTF8);
             }
             catch (Exception ex)

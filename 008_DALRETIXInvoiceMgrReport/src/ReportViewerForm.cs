@@ -171,24 +171,29 @@ namespace DALRETIX.InvoiceMgr.Report
         {
             bool isNumber = Char.IsNumber(this.TypeCode[0]);
 
-            this.IsPrintTest = false;
-            if (isNumber)
+            try
             {
-                this.axPrintViewer.Report.ControlByName("txtCatagoryCode").Visible = false;
-                this.axPrintViewer.Report.ControlByName("txtInvoiceNo").Visible = false;
+                this.IsPrintTest = false;
+                if (isNumber)
+                {
+                    this.axPrintViewer.Report.ControlByName("txtCatagoryCode").Visible = false;
+                    this.axPrintViewer.Report.ControlByName("txtInvoiceNo").Visible = false;
 
-                this.axPrintViewer.QuickRefresh();
+                    this.axPrintViewer.QuickRefresh();
+                }
+
+                // 进实时打印
+                this.axPrintViewer.Report.PrintEx(GRPrintGenerateStyle.grpgsOnlyForm, true);
             }
-
-            // 进实时打印
-            this.axPrintViewer.Report.PrintEx(GRPrintGenerateStyle.grpgsOnlyForm, true);
-
-            if (isNumber)
+            finally
             {
-                this.axPrintViewer.Report.ControlByName("txtCatagoryCode").Visible = true;
-                this.axPrintViewer.Report.ControlByName("txtInvoiceNo").Visible = true;
+                if (isNumber)
+                {
+                    this.axPrintViewer.Report.ControlByName("txtCatagoryCode").Visible = true;
+                    this.axPrintViewer.Report.ControlByName("txtInvoiceNo").Visible = true;
 
-                this.axPrintViewer.QuickRefresh();
+                    this.axPrintViewer.QuickRefresh();
+                }
             }
         }
 

@@ -43,7 +43,7 @@ namespace DALRETIX.InvoiceMgr.Report
             Report.ParameterByName("paramUpperMoney").AsString = Rmb.ToUpper(OutfallInvoiceInfo.TotalMoney);
             Report.ParameterByName("paramTotalMoney").AsFloat = OutfallInvoiceInfo.TotalMoney;
             Report.ParameterByName("paramBankName").AsString = string.Format("{0}{1}", bankinfo[0],
-                string.IsNullOrEmpty(bankinfo[1]) ? "" : string.Format("({0})", bankinfo[1]));
+                bankinfo.Length < 2 || string.IsNullOrEmpty(bankinfo[1]) ? "" : string.Format("({0})", bankinfo[1]));
             Report.ParameterByName("paramUnitName").AsString = OutfallInvoiceInfo.UnitName;
             Report.ParameterByName("paramUnitAddress").AsString = OutfallInvoiceInfo.UnitAddress;
             Report.ParameterByName("paramUnitTel").AsString = OutfallInvoiceInfo.UnitTel;

@@ -39,7 +39,7 @@ namespace DALRETIX.InvoiceMgr.Report
             Report.ParameterByName("paramUpperMoney").AsString = Rmb.ToUpper(UniversalInvoiceInfo.TotalMoney);
             Report.ParameterByName("paramTotalMoney").AsFloat = UniversalInvoiceInfo.TotalMoney;
             Report.ParameterByName("paramBankName").AsString = string.Format("{0}{1}", bankinfo[0],
-                string.IsNullOrEmpty(bankinfo[1]) ? "" : string.Format("({0})", bankinfo[1]));
+                bankinfo.Length < 2 || string.IsNullOrEmpty(bankinfo[1]) ? "" : string.Format("({0})", bankinfo[1]));
             Report.ParameterByName("paramTaxpayerName").AsString = InvoiceInfo.TaxpayerName;
             Report.ParameterByName("paramTaxpayerCode").AsString = InvoiceInfo.TaxpayerNo;
             Report.ParameterByName("paramTaxpayerAddr").AsString = InvoiceInfo.TaxpayerAddr;

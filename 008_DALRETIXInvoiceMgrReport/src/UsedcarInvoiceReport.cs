@@ -48,12 +48,12 @@ namespace DALRETIX.InvoiceMgr.Report
             Report.ParameterByName("paramCompanyTel").AsString = UsedcarInvoiceInfo.CompanyTel;
             string[] bankInfo = UsedcarInvoiceInfo.CompanyBankName.Split('|');
             Report.ParameterByName("paramCompanyBankName").AsString = string.Format("{0}{1}", bankInfo[0],
-                string.IsNullOrEmpty(bankInfo[1]) ? "" : string.Format("({0})", bankInfo[1]));
+                bankInfo.Length < 2 || string.IsNullOrEmpty(bankInfo[1]) ? "" : string.Format("({0})", bankInfo[1]));
             Report.ParameterByName("paramUsedCarMarket").AsString = UsedcarInvoiceInfo.UsedcarMarket;
             Report.ParameterByName("paramMarketTaxpayerNo").AsString = UsedcarInvoiceInfo.MarketTaxpayerNo;
             bankInfo = UsedcarInvoiceInfo.MarketBankName.Split('|');
             Report.ParameterByName("paramMarketBankName").AsString = string.Format("{0}{1}", bankInfo[0],
-                string.IsNullOrEmpty(bankInfo[1]) ? "" : string.Format("({0})", bankInfo[1]));
+                bankInfo.Length < 2 || string.IsNullOrEmpty(bankInfo[1]) ? "" : string.Format("({0})", bankInfo[1]));
             Report.ParameterByName("paramMarketTel").AsString = UsedcarInvoiceInfo.MarketTel;
             Report.ParameterByName("paramMarketAddress").AsString = UsedcarInvoiceInfo.MarketAddress;
             Report.ParameterByName("paramRemark").AsString = UsedcarInvoiceInfo.Remark;

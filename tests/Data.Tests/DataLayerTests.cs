@@ -162,11 +162,24 @@ namespace DALRETIX.InvoiceMgr.Data.Tests
             invoice.DestinationStation = "芜湖";
             invoice.Price = 45;
             invoice.TravelTime = DateTime.Today.AddHours(8.5);
+            invoice.FuelSurcharge = 3;
             new PassengerInvoiceManager().Insert(invoice);
 
             PassengerInvoice saved = new PassengerInvoiceManager().SelectPassengerInvoice(SavedInvoice(invoice));
             Assert.Equal("芜湖", saved.DestinationStation);
             Assert.Equal(DateTime.Today.AddHours(8.5), saved.TravelTime);
+            Assert.Equal(3, saved.FuelSurcharge);
+        }
+
+        [Fact]
+        public void NewBookNumbers_EnclosingAStoredBookOverlapIt()
+        {
+            new InvoiceBookManager().Insert(new InvoiceBook { BookId = Common.GuidString, BookName = "第二卷", InvoiceTypeInfo = book.InvoiceTypeInfo, CatagoryCode = book.CatagoryCode, StartNo = 201, EndNo = 300, NextNo = 201, CollarVotesTime = DateTime.Today });
+            InvoiceBook newBook = new InvoiceBook { BookId = Common.GuidString, InvoiceTypeInfo = book.InvoiceTypeInfo, CatagoryCode = book.CatagoryCode, StartNo = 101, EndNo = 400 };
+
+            Assert.True(new InvoiceBookManager().ValidateInvoiceBookNo(newBook));
+            newBook.EndNo = 200;                              //紧接第一卷之后、第二卷之前
+            Assert.False(new InvoiceBookManager().ValidateInvoiceBookNo(newBook));
         }
 
         [Fact]

@@ -352,12 +352,9 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceOperater
                 int j = ContainsFieldName(lstFields.Items[index2].ToString());
                 var uf2 = UserFieldValueList[j];
                 // Exchanges the OrderId values of the moved entry and its neighbour.
-                int tmp1 = uf1.OrderId;
-                int tmp2 = uf1.OrderId;
+                int orderId = uf1.OrderId;
                 uf1.OrderId = uf2.OrderId;
-                uf1.OrderId = uf2.OrderId;
-                uf2.OrderId = tmp2;
-                uf2.OrderId = tmp1;
+                uf2.OrderId = orderId;
                 // Because the two are adjacent, removing at i and inserting at j swaps them: with
                 // A, B, C and B moved up, i is 1 and j is 0, giving B, A, C; moved down, j is 2
                 // and the result is A, C, B.

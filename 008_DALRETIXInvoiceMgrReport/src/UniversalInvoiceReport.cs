@@ -126,8 +126,8 @@ namespace DALRETIX.InvoiceMgr.Report
                     for (int j = 0; j < FieldIntage; j++)
                     {
                         UserColumnList[j].AsString
-                            = ((UserFieldValue)UniversalInvoiceInfo.UserColumnValueList[
-                                string.Format("{0}_{1}", UniversalInvoiceInfo.ProductList[i].RowIndex, j + 1)]).FieldValue;
+                            = UniversalInvoiceInfo.UserColumnValueList[
+                                string.Format("{0}_{1}", UniversalInvoiceInfo.ProductList[i].RowIndex, j + 1)].FieldValue;
                     }
                 }
                 Report.DetailGrid.Recordset.Post();

@@ -170,16 +170,16 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceToXml
 
                 // The industry is looked up by the invoice's industry name, and its code is
                 // written to hylbdm further down.
-                var industryInfo = new IndustryManager().SelectIndustry(((Invoice)universalInvoiceInfo).IndustryName);
+                var industryInfo = new IndustryManager().SelectIndustry(universalInvoiceInfo.IndustryName);
                 //行业名称为农产品收购业需要添加标签
-                if (((Invoice)universalInvoiceInfo).IndustryName.Equals("农产品收购业"))
+                if (universalInvoiceInfo.IndustryName.Equals("农产品收购业"))
                 {
                     domTemp = xmlDoc.CreateElement("dat:by1", NAMESPACEURI);
                     domTemp.InnerText = string.Empty;
                     domBody.AppendChild(domTemp);
 
                     domTemp = xmlDoc.CreateElement("dat:by2", NAMESPACEURI);
-                    domTemp.InnerText = string.Format("{0:f2}", ((Invoice)universalInvoiceInfo).TotalMoney * universalInvoiceInfo.Discount);
+                    domTemp.InnerText = string.Format("{0:f2}", universalInvoiceInfo.TotalMoney * universalInvoiceInfo.Discount);
                     domBody.AppendChild(domTemp);
 
                     domTemp = xmlDoc.CreateElement("dat:by3", NAMESPACEURI);
@@ -231,7 +231,7 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceToXml
                 // <dat:hjje>
                 domTemp = xmlDoc.CreateElement("dat:hjje", NAMESPACEURI);
                 // The total is written with two decimals; for example, 1234.5 becomes 1234.50.
-                domTemp.InnerText = string.Format("{0:f2}", ((Invoice)universalInvoiceInfo).TotalMoney);
+                domTemp.InnerText = string.Format("{0:f2}", universalInvoiceInfo.TotalMoney);
                 domBody.AppendChild(domTemp);
 
                 // <dat:lrrq>

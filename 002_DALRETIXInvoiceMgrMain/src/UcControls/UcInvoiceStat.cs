@@ -124,7 +124,7 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
                 var theDay = string.Format("{0}-{1:d2}-{2:d2}", dtpBeginTime.Value.Year, dtpBeginTime.Value.Month, i + 1);
                 var invoinceMoney = invoiceMoneyDict.ContainsKey(theDay) ? invoiceMoneyDict[theDay] : new double[2];
                 chartDayMoney.set_GroupLabel(i, (i + 1).ToString());
-                chartDayMoney.set_Value(0, i, Convert.ToDouble(invoinceMoney[0]));
+                chartDayMoney.set_Value(0, i, invoinceMoney[0]);
                 this.dgvMonthInvoiceMoney.Rows[i].Cells[colMonth.Index].Value = string.Format("{0}日", i + 1);
                 this.dgvMonthInvoiceMoney.Rows[i].Cells[colMoney.Index].Value = string.Format("{0:f2}", invoinceMoney[0]);
             }

@@ -175,7 +175,7 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
                 invoiceInfo.DrawTime = base.DrawTime;
                 // In AddRed mode txtPrice_Leave has already forced the fare negative, so a 35 fare
                 // gives a TotalMoney of -35.
-                invoiceInfo.TotalMoney = Convert.ToDouble(txtPrice.DoubleValue);
+                invoiceInfo.TotalMoney = txtPrice.DoubleValue;
                 invoiceInfo.IsRed = true;
                 // The red copy starts as not uploaded, not exported and not a hand invoice,
                 // whatever the original's flags were.

@@ -1270,7 +1270,7 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
                 for (int i = colMoney.Index + 1; i < dgvProductList.ColumnCount; i++)
                 {
                     string userColumnKey = string.Format("{0}_{1}", productInfo.RowIndex, i - colMoney.Index);
-                    dgvProductList.Rows[productInfo.RowIndex].Cells[i].Value = (invoiceInfo.UserColumnValueList[userColumnKey] as UserFieldValue).FieldValue;
+                    dgvProductList.Rows[productInfo.RowIndex].Cells[i].Value = invoiceInfo.UserColumnValueList[userColumnKey].FieldValue;
                 }
             }
             #endregion

@@ -317,7 +317,7 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
                 invoiceInfo.Drawer = txtDrawer.Text.Trim();
                 // The amount comes from the text box. When the form was bound in BillStamp mode,
                 // that box holds the stored amount with its sign flipped.
-                invoiceInfo.TotalMoney = Convert.ToDouble(txtTotalMoney.DoubleValue);
+                invoiceInfo.TotalMoney = txtTotalMoney.DoubleValue;
                 invoiceInfo.IsRed = true;
                 // The red copy starts with the upload, export and hand-invoice flags cleared,
                 // whatever the clone carried over.

@@ -35,9 +35,7 @@ namespace DALRETIX.InvoiceMgr.Update
                 doc.XmlResolver = null;
                 doc.LoadXml(resultPackage);
 
-                XmlNode latestVersionNode, updateUrlNode, updateFileUrlNode,
-                        updateFileSizeNode, updateContentNode, lastPublishDateNode;
-                latestVersionNode = doc.SelectSingleNode("Update/LatestVersion");
+                XmlNode latestVersionNode = doc.SelectSingleNode("Update/LatestVersion");
                 if (string.IsNullOrEmpty(latestVersionNode.InnerText.Trim()))
                     return null;
 

@@ -121,10 +121,8 @@ namespace DALRETIX.InvoiceMgr.Controls
             if (this.ReadOnly) return;
             if (this.InputMode == InputMode.String) return;
 
-            char keyChar = e.KeyChar;
-
             //禁用 Ctrl+V  Ctrl+C
-            if (keyChar.Equals('\x16') || e.KeyChar.Equals('\x03'))
+            if (e.KeyChar.Equals('\x16') || e.KeyChar.Equals('\x03'))
             {
                 e.Handled = true;
                 return;

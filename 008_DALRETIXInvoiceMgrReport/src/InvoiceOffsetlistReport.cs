@@ -86,7 +86,6 @@ namespace DALRETIX.InvoiceMgr.Report
 				// Append opens a new record, the field assignments below fill it, and Post commits
 				// it. Setting fields outside that pair would not add a row.
 				Report.DetailGrid.Recordset.Append();
-				var invoice = item as UniversalInvoice;
 
 				fdDrawTime.AsDateTime = item.DrawTime;
 				fdCatagoryCode.AsString = item.InvoiceBookInfo.CatagoryCode;
@@ -94,15 +93,15 @@ namespace DALRETIX.InvoiceMgr.Report
 				fdMoney.AsString = Ime.DoubleFormat(item.TotalMoney);
 				// The deduction is the invoice amount times Discount, for example 1000 × 0.13 =
 				// 130.00.
-				var dRatMoney = item.TotalMoney*invoice.Discount;
+				var dRatMoney = item.TotalMoney*item.Discount;
 				// The unrounded amount is summed, so the footer total can differ by a cent from
 				// the sum of the rounded rows.
 				totalRatMoney = totalRatMoney + dRatMoney;
 				fdRatMoney.AsString = string.Format("{0:f2}", dRatMoney);
-				fdCustomerName.AsString = invoice.CustomerName;
-				fdCustomerCode.AsString = invoice.CustomerCode;
-				fdCustomerAddress.AsString = invoice.CustomerAddr;
-				fdPayment.AsString = invoice.Payment.ToString();
+				fdCustomerName.AsString = item.CustomerName;
+				fdCustomerCode.AsString = item.CustomerCode;
+				fdCustomerAddress.AsString = item.CustomerAddr;
+				fdPayment.AsString = item.Payment.ToString();
 
 				Report.DetailGrid.Recordset.Post();
 

@@ -91,7 +91,6 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
         private InvoiceSearch SetInvoiceSearch()
         {
             var invoiceSearchInfo = new InvoiceSearch();
-            var days = DateTime.DaysInMonth(dtpBeginTime.Value.Year, dtpBeginTime.Value.Month);
             invoiceSearchInfo.InvoiceTypeCode = (cmbInvoiceType.SelectedItem as InvoiceType).TypeCode;
             // StartTime is midnight on the first day of the chosen month. The check above ensures
             // SelectedItem exists for TypeCode.

@@ -108,7 +108,7 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
                     // zero-pads the next number to eight digits, so NextNo 123 shows as
                     // "00000123".
                     txtMachintPrintCode.Text = InvoiceBookInfo.CatagoryCode;
-                    txtMachinePrintNo.Text = InvoiceBookInfo.NextNo.ToString("d8");
+                    txtMachinePrintNo.Text = Common.CreateInvoiceNo(InvoiceBookInfo.NextNo);
                     lblDrawUnitName.Text = LoginUserInfo.TaxpayerInfo.TaxpayerName;
                     txtDrawer.Text = LoginUserInfo.UserName;
                     // BillStamp is left out, so the amount there is never re-signed or reformatted

@@ -695,7 +695,7 @@ namespace DALRETIX.InvoiceMgr.Main.UserControls
                 // more characters are shown as given.
                 if (value.Length < 8)
                 {
-                    value = Convert.ToInt32(value).ToString(string.Format("d{0}", 8));
+                    value = Common.CreateInvoiceNo(Convert.ToInt32(value));
                 }
 
                 lblInvoiceNo.Text = value;

@@ -44,25 +44,25 @@ namespace DALRETIX.InvoiceMgr.Logic
             try
             {
                 XmlNode taxpayerNode = xml.SelectSingleNode("LoginUsers/Taxpayers");
-                XmlNode ll_TaxpayerNode = taxpayerNode.SelectSingleNode(string.Format("TaxpayerNo_{0}", loginInfo.TaxpayerNo));
-                if (ll_TaxpayerNode != null)
+                XmlNode taxpayerNoNode = taxpayerNode.SelectSingleNode(string.Format("TaxpayerNo_{0}", loginInfo.TaxpayerNo));
+                if (taxpayerNoNode != null)
                 {
-                    if (taxpayerNode.FirstChild.Name.Equals(ll_TaxpayerNode.Name))
+                    if (taxpayerNode.FirstChild.Name.Equals(taxpayerNoNode.Name))
                     {
                         return;
                     }
-                    taxpayerNode.RemoveChild(ll_TaxpayerNode);
+                    taxpayerNode.RemoveChild(taxpayerNoNode);
                 }
 
-                ll_TaxpayerNode = xml.CreateNode(XmlNodeType.Element, string.Format("TaxpayerNo_{0}", loginInfo.TaxpayerNo), null);
-                ll_TaxpayerNode.InnerText = loginInfo.TaxpayerNo;
+                taxpayerNoNode = xml.CreateNode(XmlNodeType.Element, string.Format("TaxpayerNo_{0}", loginInfo.TaxpayerNo), null);
+                taxpayerNoNode.InnerText = loginInfo.TaxpayerNo;
                 if (taxpayerNode.HasChildNodes)
                 {
-                    taxpayerNode.InsertBefore(ll_TaxpayerNode, taxpayerNode.FirstChild);
+                    taxpayerNode.InsertBefore(taxpayerNoNode, taxpayerNode.FirstChild);
                 }
                 else
                 {
-                    taxpayerNode.AppendChild(ll_TaxpayerNode);
+                    taxpayerNode.AppendChild(taxpayerNoNode);
                 }
             }
             catch (Exception ex)
@@ -226,33 +226,33 @@ namespace DALRETIX.InvoiceMgr.Logic
             try
             {
                 XmlNode taxpayerNode = xml.SelectSingleNode("LoginUsers/Taxpayers");
-                XmlNode ll_TaxpayerNode = taxpayerNode.SelectSingleNode(string.Format("TaxpayerNo_{0}", oldTaxpayerNo));
-                if (ll_TaxpayerNode != null)
+                XmlNode taxpayerNoNode = taxpayerNode.SelectSingleNode(string.Format("TaxpayerNo_{0}", oldTaxpayerNo));
+                if (taxpayerNoNode != null)
                 {
-                    taxpayerNode.RemoveChild(ll_TaxpayerNode);
+                    taxpayerNode.RemoveChild(taxpayerNoNode);
                 }
-                ll_TaxpayerNode = xml.CreateNode(XmlNodeType.Element, string.Format("TaxpayerNo_{0}", taxpayerInfo.RegistryNo), null);
-                ll_TaxpayerNode.InnerText = taxpayerInfo.RegistryNo;
+                taxpayerNoNode = xml.CreateNode(XmlNodeType.Element, string.Format("TaxpayerNo_{0}", taxpayerInfo.RegistryNo), null);
+                taxpayerNoNode.InnerText = taxpayerInfo.RegistryNo;
                 if (taxpayerNode.HasChildNodes)
                 {
-                    taxpayerNode.InsertBefore(ll_TaxpayerNode, taxpayerNode.FirstChild);
+                    taxpayerNode.InsertBefore(taxpayerNoNode, taxpayerNode.FirstChild);
                 }
                 else
                 {
-                    taxpayerNode.AppendChild(ll_TaxpayerNode);
+                    taxpayerNode.AppendChild(taxpayerNoNode);
                 }
 
                 taxpayerNode = xml.SelectSingleNode("LoginUsers/Users");
-                ll_TaxpayerNode = taxpayerNode.SelectSingleNode(string.Format("TaxpayerNo_{0}", oldTaxpayerNo));
+                taxpayerNoNode = taxpayerNode.SelectSingleNode(string.Format("TaxpayerNo_{0}", oldTaxpayerNo));
                 XmlNode newUserNode = xml.CreateNode(XmlNodeType.Element, string.Format("TaxpayerNo_{0}", taxpayerInfo.RegistryNo), null);
-                if (ll_TaxpayerNode != null)
+                if (taxpayerNoNode != null)
                 {
-                    while (ll_TaxpayerNode.HasChildNodes)
+                    while (taxpayerNoNode.HasChildNodes)
                     {
-                        newUserNode.AppendChild(ll_TaxpayerNode.FirstChild);
+                        newUserNode.AppendChild(taxpayerNoNode.FirstChild);
                     }
-                    taxpayerNode.InsertBefore(newUserNode, ll_TaxpayerNode);
-                    taxpayerNode.RemoveChild(ll_TaxpayerNode);
+                    taxpayerNode.InsertBefore(newUserNode, taxpayerNoNode);
+                    taxpayerNode.RemoveChild(taxpayerNoNode);
                 }
                 Compress.CompressStringToFile(LoginConfigFileFullPath, xml.OuterXml, Encoding.UTF8);
             }

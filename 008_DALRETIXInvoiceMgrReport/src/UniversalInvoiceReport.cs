@@ -122,8 +122,8 @@ namespace DALRETIX.InvoiceMgr.Report
                 fdMoney.AsFloat = UniversalInvoiceInfo.ProductList[i].Money;
                 if (UserColumnList != null && UserColumnList.Count > 0)
                 {
-                    int FieldIntage = UserColumnList.Count / UniversalInvoiceInfo.ProductList.Count;
-                    for (int j = 0; j < FieldIntage; j++)
+                    int columnsPerRow = UserColumnList.Count / UniversalInvoiceInfo.ProductList.Count;
+                    for (int j = 0; j < columnsPerRow; j++)
                     {
                         UserColumnList[j].AsString
                             = UniversalInvoiceInfo.UserColumnValueList[

@@ -589,33 +589,33 @@ namespace DALRETIX.InvoiceMgr.Main.DataMgr
                         OutfallInvoice outfallInvoice = new OutfallInvoiceManager().SelectOutfallInvoice(invoice);
                         outfallInvoice.ProductList = new UniversalInvoiceProductManager().SelectUniversalInvoiceProductList(invoice);
 
-                        List<UniversalInvoiceProduct> productList3 = new List<UniversalInvoiceProduct>();
+                        List<UniversalInvoiceProduct> outfallProductList = new List<UniversalInvoiceProduct>();
                         foreach (UniversalInvoiceProduct item in outfallInvoice.ProductList)
                         {
-                            productList3.Add(item);
+                            outfallProductList.Add(item);
                         }
 
                         xmlInnerNode.InnerText = Compress.SerialiazeObject(outfallInvoice);
                         xmlNode.AppendChild(xmlInnerNode);
-                        XmlElement itemsNode3 = xmlDoc.CreateElement("InvoiceItems");
-                        itemsNode3.InnerText = Compress.SerialiazeObject(productList3);
-                        xmlNode.AppendChild(itemsNode3);
+                        XmlElement outfallItemsNode = xmlDoc.CreateElement("InvoiceItems");
+                        outfallItemsNode.InnerText = Compress.SerialiazeObject(outfallProductList);
+                        xmlNode.AppendChild(outfallItemsNode);
                         break;
                     case InvoiceMode.货物运输发票:
                         TransportInvoice transportInvoice = new TransportInvoiceManager().SelectTransportInvoice(invoice);
                         transportInvoice.ProjectList = new TransportInvoiceProjectManager().SelectProjectsByInvoiceId(invoice);
 
-                        List<TransportInvoiceProject> productList4 = new List<TransportInvoiceProject>();
+                        List<TransportInvoiceProject> transportProjectList = new List<TransportInvoiceProject>();
                         foreach (TransportInvoiceProject item in transportInvoice.ProjectList)
                         {
-                            productList4.Add(item);
+                            transportProjectList.Add(item);
                         }
 
                         xmlInnerNode.InnerText = Compress.SerialiazeObject(transportInvoice);
                         xmlNode.AppendChild(xmlInnerNode);
-                        XmlElement itemsNode4 = xmlDoc.CreateElement("InvoiceItems");
-                        itemsNode4.InnerText = Compress.SerialiazeObject(productList4);
-                        xmlNode.AppendChild(itemsNode4);
+                        XmlElement transportItemsNode = xmlDoc.CreateElement("InvoiceItems");
+                        transportItemsNode.InnerText = Compress.SerialiazeObject(transportProjectList);
+                        xmlNode.AppendChild(transportItemsNode);
                         break;
                     case InvoiceMode.通用机打客票:
                         PassengerInvoice passengerInvoice = new PassengerInvoiceManager().SelectPassengerInvoice(invoice);

@@ -284,8 +284,8 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceToXml
                 // Any remark the red invoice has is not written.
                 if (invoiceInfo.IsRed)
                 {
-                    var tmp = new RedInvoiceManager().SelectBlueInvoiceInfo(invoiceInfo.InvoiceId);
-                    domTemp.InnerText = string.Format("{0}|{1}", tmp[0], tmp[1].PadLeft(8, '0'));
+                    var blueInvoiceInfo = new RedInvoiceManager().SelectBlueInvoiceInfo(invoiceInfo.InvoiceId);
+                    domTemp.InnerText = string.Format("{0}|{1}", blueInvoiceInfo[0], blueInvoiceInfo[1].PadLeft(8, '0'));
                 }
                 else
                 {

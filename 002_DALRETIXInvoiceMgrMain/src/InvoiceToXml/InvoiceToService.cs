@@ -74,7 +74,6 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceToXml
 
                 XmlElement eRecords = xmlDoc.CreateElement("Records");
                 InvoiceManager mgr = new InvoiceManager();
-                List<UniversalInvoice> appendedInvoices = new List<UniversalInvoice>();
                 int index;
                 for (index = 0; index < InvoiceList.Count; index++)
                 {
@@ -84,22 +83,19 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceToXml
                     // here and fails inside AppendInvoice.
                     UniversalInvoice invoiceInfo = InvoiceList[index] as UniversalInvoice;
 
-                    // AppendInvoice either returns true or throws, so every appended invoice is
-                    // collected here and flagged and saved after the loop.
-                    if (AppendInvoice(eRecords, invoiceInfo, index))
-                    {
-                        appendedInvoices.Add(invoiceInfo);
-                    }
+                    // AppendInvoice either returns true or throws, so once the loop ends every
+                    // invoice has its record; they are flagged and saved after it.
+                    AppendInvoice(eRecords, invoiceInfo, index);
                 }
 
                 rootElement.AppendChild(eRecords);
 
                 xmlDoc.AppendChild(rootElement);
 
-                foreach (UniversalInvoice appendedInvoice in appendedInvoices)
+                foreach (Invoice invoiceInfo in InvoiceList)
                 {
-                    appendedInvoice.IsExport = true;
-                    mgr.Modify(appendedInvoice);
+                    invoiceInfo.IsExport = true;
+                    mgr.Modify(invoiceInfo);
                 }
 
                 return xmlDoc.OuterXml;

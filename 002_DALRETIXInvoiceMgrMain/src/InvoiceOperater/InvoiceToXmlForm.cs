@@ -124,9 +124,6 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceOperater
                     using (StreamWriter sw = new StreamWriter(fs))
                     {
                         sw.Write(xml);
-                        sw.Flush();
-                        sw.Close();
-                        fs.Close();
                     }
                 }
                 this.DialogResult = DialogResult.OK;

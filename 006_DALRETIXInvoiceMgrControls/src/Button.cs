@@ -199,29 +199,26 @@ namespace DALRETIX.InvoiceMgr.Controls
         }
         private void lblText_Click(object sender, EventArgs e)
         {
-            MouseEventArgs me;
             try
             {
                 // Mouse clicks on the label carry MouseEventArgs; only left-button ones are
-                // forwarded, and other argument types end in the catch.
-                me = (MouseEventArgs)e;
-                if (me.Button != MouseButtons.Left) return;
+                // forwarded, and other argument types end in the catch. A Click handler's own
+                // exception is passed on.
+                if (((MouseEventArgs)e).Button != MouseButtons.Left) return;
+                this.PerformClick((MouseEventArgs)e);
             }
-            catch { return; }
-            this.PerformClick(me);
+            catch { if (e is MouseEventArgs) throw; }
         }
         private void lblText_DoubleClick(object sender, EventArgs e)
         {
-            MouseEventArgs me;
             try
             {
-                me = (MouseEventArgs)e;
-                if (me.Button != MouseButtons.Left) return;
+                if (((MouseEventArgs)e).Button != MouseButtons.Left) return;
+                // A double-click on the label becomes a click through PerformClick, so it raises
+                // Click rather than DoubleClick.
+                this.PerformClick((MouseEventArgs)e);
             }
-            catch { return; }
-            // A double-click on the label becomes a click through PerformClick, so it raises
-            // Click rather than DoubleClick.
-            this.PerformClick(me);
+            catch { if (e is MouseEventArgs) throw; }
         }
 
         #endregion

@@ -313,15 +313,14 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
                 return;
             }
             // The grid reuses one editing text box across cells, so these handlers are attached
-            // each time editing starts and txtInput_Leave removes the key and text handlers again
-            // so they do not stack.
+            // each time editing starts and txtInput_Leave removes them again, itself included, so
+            // they do not stack.
             TextBox _txtEdit = e.Control as TextBox;
             // Shortcuts are turned off so pasting cannot bypass the key filter; txtInput_Leave
             // turns them back on for the shared editor.
             _txtEdit.ShortcutsEnabled = false;
             _txtEdit.KeyPress += new KeyPressEventHandler(txtInput_KeyPress);
             _txtEdit.TextChanged += new EventHandler(txtInput_TextChanged);
-            _txtEdit.Leave -= new EventHandler(txtInput_Leave);
             _txtEdit.Leave += new EventHandler(txtInput_Leave);
         }
 
@@ -390,6 +389,7 @@ namespace DALRETIX.InvoiceMgr.Main.UcControls
             txtValue.ShortcutsEnabled = true;
             txtValue.KeyPress -= new KeyPressEventHandler(txtInput_KeyPress);
             txtValue.TextChanged -= new EventHandler(txtInput_TextChanged);
+            txtValue.Leave -= new EventHandler(txtInput_Leave);
         }
         #endregion
         #region SelectedComboBoxValue

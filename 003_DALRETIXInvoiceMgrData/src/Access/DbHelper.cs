@@ -284,8 +284,6 @@ namespace DALRETIX.InvoiceMgr.Data.Access
                 float lenBf = (oldDbLen - newDbLen) / 1024f / 1024f;
                 System.IO.File.Delete(dbFullPath);
                 System.IO.File.Move(dbTmpFullPath, dbFullPath);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(jro);
-                jro = null;
                 return lenBf;
             }
             catch (Exception ex)

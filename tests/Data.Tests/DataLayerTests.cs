@@ -163,12 +163,14 @@ namespace DALRETIX.InvoiceMgr.Data.Tests
             invoice.Price = 45;
             invoice.TravelTime = DateTime.Today.AddHours(8.5);
             invoice.FuelSurcharge = 3;
+            invoice.BarcodeMode = TicketBarcodeMode.Two;
             new PassengerInvoiceManager().Insert(invoice);
 
             PassengerInvoice saved = new PassengerInvoiceManager().SelectPassengerInvoice(SavedInvoice(invoice));
             Assert.Equal("芜湖", saved.DestinationStation);
             Assert.Equal(DateTime.Today.AddHours(8.5), saved.TravelTime);
             Assert.Equal(3, saved.FuelSurcharge);
+            Assert.Equal(TicketBarcodeMode.Two, saved.BarcodeMode);
         }
 
         [Fact]

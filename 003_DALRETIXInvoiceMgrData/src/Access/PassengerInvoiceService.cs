@@ -99,6 +99,10 @@ namespace DALRETIX.InvoiceMgr.Data.Access
                     passengerInvoiceInfo.SeatNo = dataReader["SeatNo"].ToString();
                     passengerInvoiceInfo.Wicket = dataReader["Wicket"].ToString();
                     passengerInvoiceInfo.CarNo = dataReader["CarNo"].ToString();
+                    if (DBNull.Value != dataReader["BarcodeMode"])
+                    {
+                        passengerInvoiceInfo.BarcodeMode = (TicketBarcodeMode)Convert.ToInt32(dataReader["BarcodeMode"]);
+                    }
                 }
                 return passengerInvoiceInfo;
 

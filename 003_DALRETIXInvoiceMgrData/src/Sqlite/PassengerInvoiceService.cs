@@ -104,6 +104,10 @@ namespace DALRETIX.InvoiceMgr.Data.Sqlite
                     result.SeatNo = dr["SeatNo"].ToString();
                     result.Wicket = dr["Wicket"].ToString();
                     result.CarNo = dr["CarNo"].ToString();
+                    if (DBNull.Value != dr["BarcodeMode"])
+                    {
+                        result.BarcodeMode = (TicketBarcodeMode)Convert.ToInt32(dr["BarcodeMode"]);
+                    }
                 }
 
                 return result;

@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DALRETIX.InvoiceMgr.Logic;
+using DALRETIX.InvoiceMgr.Main.InvoiceToXml;
 using DALRETIX.InvoiceMgr.Main.UcControls.WelcomePageControl;
 using DALRETIX.InvoiceMgr.Main.UserControls;
 using DALRETIX.InvoiceMgr.Model;
@@ -81,7 +83,7 @@ namespace Main.Tests
                 "txtCarSignNo", "txtRegisterNo", "txtCarTypeName", "txtCarCode", "txtBrandModelName", "txtManagementName", "txtTotalMoney",
                 "txtCustomerName", "txtStartPort", "txtMidwayPort", "txtDestnPort", "txtTradeMode", "txtPayment", "txtTransitMode", "txtMoneyType",
                 "txtContractNo", "txtUnitName", "txtUnitTel", "txtUnitAddress", "txtConsigneeName", "txtTrafficName", "txtConsignorName", "txtTaxOfficeName",
-                "txtDepartureStation", "txtDestinationStation", "txtGuidePrice", "txtPrice" };
+                "txtDepartureStation", "txtDestinationStation", "txtGuidePrice", "txtPrice", "txtMachineNo" };
             foreach (Control box in required.SelectMany(name => page.Controls.Find(name, true)))
                 box.Text = "1";
             foreach (DataGridView grid in page.Controls.Find("dgvProductList", true).Concat(page.Controls.Find("dgvTransport", true)))
@@ -92,6 +94,9 @@ namespace Main.Tests
 
             Invoice stored = new InvoiceManager().SelectInvoice(page.InvoiceBookInfo.CatagoryCode, page.InvoiceInfo.InvoiceNo, user.TaxpayerInfo.TaxpayerId);
             Assert.Equal(printCase, stored.InvoiceMode);
+            // 发票查询's export of a used-car invoice writes the machine number typed on its page as 机打编号.
+            if (printCase == InvoiceMode.Usedcar)
+                Assert.Contains("<dat:jdbh>1</dat:jdbh>", new UsedcarInvoiceXml(user.TaxpayerInfo, new List<Invoice> { stored }).ToXmlString());
         }
     }
 }

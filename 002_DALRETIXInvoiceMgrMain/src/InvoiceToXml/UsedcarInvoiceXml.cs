@@ -234,7 +234,7 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceToXml
 
                 //机打编号
                 jdbh = xmlDoc.CreateElement("dat:jdbh", NAMESPACEURI);
-                jdbh.InnerText = uInvoice.MachinePrintNo;
+                jdbh.InnerText = uInvoice.MachineNo;
                 invoice.AppendChild(jdbh);
 
                 //税控码

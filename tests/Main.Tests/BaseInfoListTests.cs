@@ -6,6 +6,7 @@ using DALRETIX.InvoiceMgr.Logic;
 using DALRETIX.InvoiceMgr.Main.BaseInfo;
 using DALRETIX.InvoiceMgr.Main.DialogBaseForm;
 using DALRETIX.InvoiceMgr.Model;
+using DALRETIX.InvoiceMgr.Util;
 using Xunit;
 
 namespace Main.Tests
@@ -83,6 +84,27 @@ namespace Main.Tests
             Assert.True(form.ClientRectangle.Contains(bounds("btnClose")));
             Assert.False(bounds("btnInsert").IntersectsWith(bounds("cmbInvoice")));
             form.Close();
+        }
+
+        [Fact]
+        public void InvoiceBookDetailForm_OpenedWithAStoredBook_OkMakesThatBookTheDefault()
+        {
+            InvoiceBook first = Ui.NewBook(user, "21900", "001");
+            InvoiceBook second = new InvoiceBook { BookId = Common.GuidString, BookName = "第二卷", InvoiceTypeInfo = first.InvoiceTypeInfo, CatagoryCode = first.CatagoryCode, StartNo = 101, EndNo = 200, NextNo = 101, CollarVotesTime = DateTime.Today };
+            new InvoiceBookManager().Insert(second);
+
+            InvoiceBookDetailForm detail = new InvoiceBookDetailForm(user, second);
+            Ui.Answer(() => detail.ShowDialog(), f =>
+            {
+                Ui.Set(f, "txtCatagoryCode", first.CatagoryCode);
+                Ui.Set(f, "txtStartNo", "00000101");
+                Ui.Set(f, "txtEndNo", "00000200");
+                Ui.Find<CheckBox>(f, "chkIsDefault").Checked = true;
+                Ui.Click(f, "btnOk");
+            });
+            Assert.Equal(DialogResult.OK, detail.DialogResult);
+            Assert.Same(second, detail.InvoiceBookInfo);
+            Assert.Equal(second.BookId, new InvoiceBookManager().SelectDefaultInvoiceBook("21900", TaxpayerId).BookId);
         }
 }
 }

@@ -178,6 +178,12 @@ namespace DALRETIX.InvoiceMgr.Main.BaseInfo
 
                     invoiceBookManager.Insert(tmpInvoiceBookInfo);
                 }
+                else
+                {
+                    // An existing book is kept as stored; ticking 默认 makes it the default.
+                    tmpInvoiceBookInfo = InvoiceBookInfo;
+                    tmpInvoiceBookInfo.IsDefault |= chkIsDefault.Checked;
+                }
 
                 //设置是否默认
                 if (tmpInvoiceBookInfo.IsDefault)

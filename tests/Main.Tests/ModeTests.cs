@@ -83,7 +83,7 @@ namespace Main.Tests
                 "txtCarSignNo", "txtRegisterNo", "txtCarTypeName", "txtCarCode", "txtBrandModelName", "txtManagementName", "txtTotalMoney",
                 "txtCustomerName", "txtStartPort", "txtMidwayPort", "txtDestnPort", "txtTradeMode", "txtPayment", "txtTransitMode", "txtMoneyType",
                 "txtContractNo", "txtUnitName", "txtUnitTel", "txtUnitAddress", "txtConsigneeName", "txtTrafficName", "txtConsignorName", "txtTaxOfficeName",
-                "txtDepartureStation", "txtDestinationStation", "txtGuidePrice", "txtPrice", "txtMachineNo" };
+                "txtDepartureStation", "txtDestinationStation", "txtGuidePrice", "txtPrice", "txtMachineNo", "txtCompanyBankNo" };
             foreach (Control box in required.SelectMany(name => page.Controls.Find(name, true)))
                 box.Text = "1";
             foreach (DataGridView grid in page.Controls.Find("dgvProductList", true).Concat(page.Controls.Find("dgvTransport", true)))
@@ -94,9 +94,13 @@ namespace Main.Tests
 
             Invoice stored = new InvoiceManager().SelectInvoice(page.InvoiceBookInfo.CatagoryCode, page.InvoiceInfo.InvoiceNo, user.TaxpayerInfo.TaxpayerId);
             Assert.Equal(printCase, stored.InvoiceMode);
-            // 发票查询's export of a used-car invoice writes the machine number typed on its page as 机打编号.
+            // 发票查询's export of a used-car invoice writes the machine number and the auction company's bank typed on its page.
             if (printCase == InvoiceMode.Usedcar)
-                Assert.Contains("<dat:jdbh>1</dat:jdbh>", new UsedcarInvoiceXml(user.TaxpayerInfo, new List<Invoice> { stored }).ToXmlString());
+            {
+                string xml = new UsedcarInvoiceXml(user.TaxpayerInfo, new List<Invoice> { stored }).ToXmlString();
+                Assert.Contains("<dat:jdbh>1</dat:jdbh>", xml);
+                Assert.Contains("<dat:pmDwYhzh>|1</dat:pmDwYhzh>", xml);
+            }
         }
     }
 }

@@ -334,7 +334,7 @@ namespace DALRETIX.InvoiceMgr.Main.InvoiceToXml
 
                 //拍卖单位银行账号
                 pmDwYhzh = xmlDoc.CreateElement("dat:pmDwYhzh", NAMESPACEURI);
-                pmDwYhzh.InnerText = uInvoice.BankName;
+                pmDwYhzh.InnerText = uInvoice.CompanyBankName;
                 invoice.AppendChild(pmDwYhzh);
 
                 //拍卖单位电话
